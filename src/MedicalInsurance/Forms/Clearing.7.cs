@@ -1,0 +1,222 @@
+using MedicalInsurance.Helper;
+using Newtonsoft.Json.Linq;
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Windows.Forms;
+using Sunny.UI;
+using Newtonsoft.Json;
+using System.IO.Compression;
+
+namespace MedicalInsurance.Forms
+{
+    public partial class Clearing : Form
+    {
+        /// <summary>
+        /// 清理资源。
+        /// </summary>
+        /// <param name="disposing">true 为释放托管资源，False 释放非托管资源。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                components?.Dispose();
+            base.Dispose(disposing);
+        }
+  
+
+        #region 减一个月
+        /// <summary>
+        /// 减一个月
+        /// </summary>
+        private void btnReduceMonth_Click(object sender, EventArgs e)
+        {
+            dpST_2.Value = dpST_2.Value.AddMonths(-1);
+            dpED_2.Value = dpST_2.Value.AddDays(1 - dpST_2.Value.Day).AddMonths(1).AddMinutes(-1);
+        }
+        #endregion
+
+        #region 查询结算表
+        /// <summary>
+        /// 查询结算表
+        /// </summary>
+        private void uiButton3_Click(object sender, EventArgs e)
+        {
+            string sqlStr = "SELECT * ";
+            sqlStr += " FROM  MedInsu_Tables.Settlement WHERE Hosp_Dr=55";
+            sqlStr = sqlStr + " and OccurTime>'" + dpST_O.Text.Replace("'", "''") + "'";
+            sqlStr = sqlStr + " and OccurTime<'" + dpED_O.Text.Replace("'", "''") + "'";
+            sqlStr += " and interface_dr =1";
+            sqlStr += " and (insuplc_admdvs<>'519900' and insuplc_admdvs<>'510000')";
+            if (cbxClrType_O.Text != "")
+            {
+                sqlStr = sqlStr + " and ClearingType ='" + Convert.ToString(cbxClrType_O.SelectedValue).Replace("'", "''") + "'";
+            }
+
+            if (cbxValid_O.SelectedIndex != 0)
+            {
+                if (cbxValid_O.SelectedIndex == 1)
+                {
+                    sqlStr += " and ValidFlag =1";
+                }
+                else
+                    sqlStr += " and ValidFlag =-1";
+            }
+
+            JObject jo = new JObject();
+            jo.Add("sqlStr", sqlStr);
+            JArray jarr = new JArray();
+            jarr.Add(jo);
+            JObject Reqjson = new JObject();
+            Reqjson.Add("params", jarr);
+            Reqjson.Add("code", "09010059");
+
+            InvokeHelper invokehelper = new InvokeHelper();
+            JObject resultjo = invokehelper.invokeInsuService(Reqjson.ToString(), "查询结算信息");
+            DataTable dtSettlement = (DataTable)JsonConvert.DeserializeObject(resultjo["result"]["data"].ToString(), (typeof(DataTable)));
+            dgvOthCheck.DataSource = dtSettlement;
+        }
+        #endregion
+
+        #region 对账-单人
+        private void tsmOthPlcCheck_Click(object sender, EventArgs e)
+        {
+            string msg = "";
+            if (OthPlcCheck_Single(out msg) != 0)
+            {
+                MessageBox.Show("对账失败：" + msg);
+            }
+            else
+            {
+                MessageBox.Show("对账成功");
+            }
+        }
+        #endregion
+
+        #region 日期加一
+        /// <summary>
+        /// 日期加一
+        /// </summary>
+        private void uiSymbolButton2_Click(object sender, EventArgs e)
+        {
+            dpST_O.Value = dpST_O.Value.AddDays(1);
+            dpED_O.Value = dpED_O.Value.AddDays(1);
+        }
+        #endregion
+
+        #region 跨省异地对账-批量对账
+
+        /// <summary>
+        /// 查找子串在文本中出现的所有位置
+        /// </summary>
+        /// <param name="inputStr">文本</param>
+        /// <param name="findStr">子串</param>
+        /// <returns>位置列表</returns>
+        private ArrayList getIndexArray(String inputStr, String findStr)
+        {
+            ArrayList arrRet = new ArrayList();
+
+            int index = 0;
+            while (index < inputStr.Length)
+            {
+                int indexOf = inputStr.IndexOf(findStr, index);
+                if (indexOf < 0)
+                {
+                    break;
+                }
+                arrRet.Add(indexOf);
+                index = indexOf + findStr.Length;
+            }
+
+            return arrRet;
+        }
+        /// <summary>
+        /// 批量对账
+        /// </summary>
+        private void uiButton2_Click(object sender, EventArgs e)
+        {
+            DataTable dataTable = (DataTable)dgvOthCheck.DataSource;
+            string msg = "";
+            int failQuantity = 0;// 对账失败的结算结果数量
+            for (int i = 0; i < dataTable.Rows.Count; i++)
+            {
+                dgvOthCheck.CurrentCell = dgvOthCheck.Rows[i].Cells[0];
+                if (OthPlcCheck_Single(out msg) != 0)
+                {
+                    string strMsg = "【当前人员】：";
+                    string msgPatName = strMsg + dataTable.Rows[i]["PatientName"].ToString() + "，结算编号：" + dataTable.Rows[i]["SettlementID"].ToString() + "，清算类别：" + dataTable.Rows[i]["ClearingType"].ToString() + "，就诊类别(1门诊2住院)：" + dataTable.Rows[i]["admType"].ToString();
+                    rtbOthCheckResultRecord.AppendText(msgPatName + ";对账失败：" + msg + "\r\n");
+                    failQuantity++;
+                }
+            }
+
+            if (failQuantity == 0)
+            {
+                rtbOthCheckResultRecord.AppendText("当前所有人员对账成功！\r\n");
+            }
+            else
+            {
+                string keyWords = "【当前人员】";
+                ArrayList idxAr = getIndexArray(rtbOthCheckResultRecord.Text, keyWords);
+
+                for (int i = 0; i < idxAr.Count; i++)
+                {
+                    int index = (int)idxAr[i];
+
+                    // 选中文本，设置字体颜色
+                    rtbOthCheckResultRecord.Select(index, keyWords.Length);
+                    rtbOthCheckResultRecord.SelectionColor = System.Drawing.Color.Red;
+                    Font oldFont = rtbOthCheckResultRecord.SelectionFont;
+                    Font newFont = new Font(oldFont, oldFont.Style | FontStyle.Bold);
+                    rtbOthCheckResultRecord.SelectionFont = newFont;
+                }
+            }
+
+
+        }
+        #endregion
+
+        #region 手动生成对账文件
+        /// <summary>
+        /// 手动生成对账文件
+        /// </summary>
+        private void tsmHandCheck_Click(object sender, EventArgs e)
+        {
+            JObject jo = JObject.Parse(rtbCheckDetailLog.Text);
+
+            InvokeHelper invokehelper = new InvokeHelper();
+            JObject resultjo = invokehelper.invokeCenterService("3201", jo.ToString());
+        }
+        #endregion
+
+        #region 批量对账
+        /// <summary>
+        /// 批量对账
+        /// </summary>
+        private void btnBatchCheck_Click(object sender, EventArgs e)
+        {
+
+        }
+        #endregion
+
+        #region 批量作废
+        /// <summary>
+        /// 批量作废
+        /// </summary>
+        private void btnPatchClr_Click(object sender, EventArgs e)
+        {
+
+        }
+        #endregion
+
+        #region 清算-菜单
+        private void cmsClearing_Opening(object sender, CancelEventArgs e)
+        {
+
+        }
+        #endregion
+
+    }
+}
