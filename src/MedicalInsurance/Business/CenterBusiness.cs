@@ -1,6 +1,5 @@
 using MedicalInsurance;
 using MedicalInsurance.Common;
-using MedicalInsurance.DAO;
 using MedicalInsurance.Helper;
 using Newtonsoft.Json.Linq;
 using System;

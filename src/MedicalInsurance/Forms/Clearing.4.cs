@@ -2,7 +2,6 @@ using MedicalInsurance.Business;
 using MedicalInsurance.Common;
 using MedicalInsurance.FormSetter;
 using MedicalInsurance.Helper;
-using MedicalInsurance.Models;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

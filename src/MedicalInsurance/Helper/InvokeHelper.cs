@@ -432,7 +432,7 @@ namespace MedicalInsurance.Helper
             }
             finally
             {
-                GlobalVariables.writeLog(typeof(GlobalVariables), "saveCenterTradeLogToDB", insertDB.ToString(), respStr);
+                GlobalVariables.writeLog("saveCenterTradeLogToDB", insertDB.ToString(), respStr);
 
             }
         }
