@@ -165,7 +165,7 @@ namespace InsuInvokeDemo
             }
             InvokeHelper ih = new InvokeHelper();
             JObject jo = ih.inovkeShellDLL("GetPatientInfo", rtbInparam_shell_outpat.Text);
-            this.rtbOutparam_shell.Text = jo.ToString();
+            this.rtbOutparam_shell_outpat.Text = jo.ToString();
         }
 
         private void uiButton24_Click(object sender, EventArgs e)
@@ -185,7 +185,7 @@ namespace InsuInvokeDemo
             }
             InvokeHelper ih = new InvokeHelper();
             JObject jo = ih.inovkeShellDLL("Register", rtbInparam_shell_outpat.Text);
-            this.rtbOutparam_shell.Text = jo.ToString();
+            this.rtbOutparam_shell_outpat.Text = jo.ToString();
         }
 
         private void uiButton26_Click(object sender, EventArgs e)

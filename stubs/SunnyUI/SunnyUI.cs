@@ -53,7 +53,7 @@ namespace Sunny.UI
             return GetItemChecked(index);
         }
 
-        public new void SetItemCheckState(int index, bool isChecked)
+        public void SetItemCheckState(int index, bool isChecked)
         {
             SetItemChecked(index, isChecked);
         }
