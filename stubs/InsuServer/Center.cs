@@ -151,8 +151,10 @@ sealed class Center(Db db)
         using (var w = new StreamWriter(za.CreateEntry("result.txt").Open(), new UTF8Encoding(false)))
             w.Write(string.Join("\r\n", lines));
         string resultNo = Store(null, zip.ToArray(), org);
-        db.Exec("UPDATE CenterFile SET filename = 'R' || file_qury_no || '.zip' WHERE file_qury_no = @p0", resultNo);
-        return new JsonObject { ["file_qury_no"] = resultNo, ["filename"] = "R" + resultNo + ".zip" };
+        // The name stays unique across restarts: the client unpacks each result into a folder named after it.
+        string name = $"R{DateTime.Now:yyyyMMddHHmmss}_{resultNo}.zip";
+        db.Exec("UPDATE CenterFile SET filename = @p1 WHERE file_qury_no = @p0", resultNo, name);
+        return new JsonObject { ["file_qury_no"] = resultNo, ["filename"] = name };
     }
 
     static List<string> Diffs(string[] names, decimal[] hospital, decimal[] centre, string sep) => Enumerable.Range(0, names.Length)

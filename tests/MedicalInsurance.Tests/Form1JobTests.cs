@@ -26,12 +26,7 @@ namespace MedicalInsurance.Tests
             this.server = server;
         }
 
-        private static Form1 Start()
-        {
-            Form1 form = new Form1();
-            form.Show();
-            return form;
-        }
+        private static Form1 Start() => Ui.StartProgram();
 
         private static string Text(Form form, string box)
         {

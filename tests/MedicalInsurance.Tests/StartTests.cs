@@ -19,10 +19,8 @@ namespace MedicalInsurance.Tests
         [Fact]
         public void StartReadsTheIniAndLoadsTheFirstInterfaceOfHospital55()
         {
-            GlobalVariables.interfaceDr = 0;
-            using (Form1 form = new Form1())
+            using (Form1 form = Ui.StartProgram())
             {
-                form.Show();
                 Assert.Equal("his", GlobalVariables.irisServiceURL);
                 Assert.Equal(server.Url, GlobalVariables.insuIrisServiceIP);
                 Assert.Equal(1, GlobalVariables.interfaceDr);

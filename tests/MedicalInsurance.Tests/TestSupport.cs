@@ -99,6 +99,15 @@ namespace MedicalInsurance.Tests
     /// <summary>Drives forms as a user does: fills boxes, clicks buttons and menu items, answers what they open.</summary>
     public static class Ui
     {
+        /// <summary>The program's start: Form1 shown on fresh globals, so it loads hospital 55's first interface.</summary>
+        public static InsuInvokeDemo.Form1 StartProgram()
+        {
+            GlobalVariables.interfaceDr = 0;
+            InsuInvokeDemo.Form1 form = new InsuInvokeDemo.Form1();
+            form.Show();
+            return form;
+        }
+
         public static T Get<T>(object owner, string name)
         {
             FieldInfo field = owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);

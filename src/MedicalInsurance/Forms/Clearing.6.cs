@@ -373,7 +373,22 @@ namespace MedicalInsurance.Forms
         //批量检查明细
         private void tsmCheckDetail_Batch_Click(object sender, EventArgs e)
         {
-
+            DataTable dataTable = (DataTable)dgvSettlSummary.DataSource;
+            string error = "";
+            int failQuantity = 0;// 检查明细失败的汇总行数量
+            for (int i = 0; i < dataTable.Rows.Count; i++)
+            {
+                dgvSettlSummary.CurrentCell = dgvSettlSummary.Rows[i].Cells[0];
+                if (queryHisSettlementInfo(out error) != 0 || CheckDetail_Single(out error) != 0)
+                {
+                    rtbCheckDetailLog.AppendText("第" + (i + 1) + "行检查明细失败：" + error + "\r\n");
+                    failQuantity++;
+                    continue;
+                }
+                DataTable centerTable = (DataTable)dgvCenterSettlRec.DataSource;
+                rtbCheckDetailLog.AppendText("第" + (i + 1) + "行检查明细完成，中心明细" + centerTable.Rows.Count + "条，不一致" + centerTable.Select("stmt_rslt<>'0'").Length + "条\r\n");
+            }
+            MessageBox.Show("批量检查明细完成，共" + dataTable.Rows.Count + "行，失败" + failQuantity + "行");
         }
 
 
@@ -608,7 +623,10 @@ namespace MedicalInsurance.Forms
           
             string outParam = "";
             
-            if (CancleClearing_Single(out outParam) != 0)
+            DataTable dt = (DataTable)dgvClearingData.DataSource;
+            // 异地清算记录按异地撤销
+            bool othPlc = dt.Rows[dgvClearingData.CurrentRow.Index]["OthPlcFlag"].ToString() == "1";
+            if ((othPlc ? CancleOthPlcClearing_Single(out outParam) : CancleClearing_Single(out outParam)) != 0)
             {
                 MessageBox.Show("撤销清算失败：" + outParam);
             }

@@ -197,17 +197,47 @@ namespace MedicalInsurance.Forms
         /// </summary>
         private void btnBatchCheck_Click(object sender, EventArgs e)
         {
-
+            DataTable dataTable = (DataTable)dgvSettlSummary.DataSource;
+            string msg = "";
+            int failQuantity = 0;// 对总账失败的汇总行数量
+            for (int i = 0; i < dataTable.Rows.Count; i++)
+            {
+                dgvSettlSummary.CurrentCell = dgvSettlSummary.Rows[i].Cells[0];
+                string rowDesc = "第" + (i + 1) + "行，险种：" + dataTable.Rows[i]["insutype"].ToString() + "，清算类别：" + dataTable.Rows[i]["clr_type"].ToString() + "，清算机构：" + dataTable.Rows[i]["setl_optins"].ToString();
+                if (Check_Single(out msg) != 0)
+                {
+                    rtbCheckLog.AppendText(rowDesc + "；对总账失败：" + msg + "\r\n");
+                    failQuantity++;
+                }
+                else
+                {
+                    rtbCheckLog.AppendText(rowDesc + "；对总账成功\r\n");
+                }
+            }
+            MessageBox.Show("批量对总账完成，共" + dataTable.Rows.Count + "行，失败" + failQuantity + "行");
         }
         #endregion
 
-        #region 批量作废
+        #region 批量清算
         /// <summary>
-        /// 批量作废
+        /// 批量清算
         /// </summary>
         private void btnPatchClr_Click(object sender, EventArgs e)
         {
-
+            DataTable dataTable = (DataTable)dgvClearingSum.DataSource;
+            string msg = "", failMsg = "";
+            int failQuantity = 0;// 清算失败的汇总行数量
+            for (int i = 0; i < dataTable.Rows.Count; i++)
+            {
+                dgvClearingSum.CurrentCell = dgvClearingSum.Rows[i].Cells[0];
+                int flag = (Common.GlobalVariables.interfaceDr == 1 && cbOtherPlaceFlag.SelectedIndex == 1) ? OthPlcClearing_Single(out msg) : Clearing_Single(out msg);
+                if (flag != 0)
+                {
+                    failMsg += "清算类别：" + dataTable.Rows[i]["clr_type"].ToString() + "，清算方式：" + dataTable.Rows[i]["clr_way"].ToString() + "；清算失败：" + msg + "\r\n";
+                    failQuantity++;
+                }
+            }
+            MessageBox.Show("批量清算完成，共" + dataTable.Rows.Count + "行，失败" + failQuantity + "行\r\n" + failMsg);
         }
         #endregion
 
