@@ -114,7 +114,9 @@ namespace MedicalInsurance.Tests
             using (Clearing c = OpenMarchSummary())
             {
                 Choose(c, "dgvSettlSummary", "insutype='310'");
+                GlobalVariables.signno = "";
                 Assert.Equal(new[] { "对总账成功" }, Ui.Click(c, "tsmCheck_Single"));
+                Assert.NotEqual("", GlobalVariables.signno);
                 Choose(c, "dgvSettlSummary", "insutype='390'");
                 string failed = Ui.Click(c, "tsmCheck_Single").Single();
                 Assert.StartsWith("对总账失败：", failed);
@@ -274,6 +276,12 @@ namespace MedicalInsurance.Tests
                 Assert.Equal(new[] { "撤销清算成功" }, Ui.Click(c, "btnCancleClearing"));
                 Assert.Equal("-1", server.Sql("SELECT ValidFlag FROM MedInsu_Tables.ClearingRecord WHERE ApplyID='" + applyId + "'")[0]["ValidFlag"].ToString());
                 Assert.StartsWith("撤销清算失败：", Ui.Click(c, "btnCancleClearing").Single());
+                // By occurrence time, cancelled only.
+                Get<UIRadioButtonGroup>(c, "rbgTimeWay").SelectedIndex = 0;
+                Get<UIComboBox>(c, "cbValid_3").SelectedIndex = 2;
+                Range(c, "dpST_3", "dpED_3", DateTime.Today, DateTime.Today);
+                Ui.Click(c, "btnQueryClearing");
+                Assert.Single(Table(c, "dgvClearingData").Select("ApplyID='" + applyId + "'"));
             }
         }
 
