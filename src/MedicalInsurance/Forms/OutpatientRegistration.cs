@@ -14,7 +14,6 @@ namespace MedicalInsurance.Forms
         public string insuType = "";
         public string med_type = "";
         public string med_type_name = "";
-        private DataTable dtDiagnose;
 
         public OutpatientRegistration()
         {
@@ -27,12 +26,8 @@ namespace MedicalInsurance.Forms
         /// <summary>诊断信息</summary>
         public DataTable DtDiagnose
         {
-            get { return dtDiagnose; }
-            set
-            {
-                dtDiagnose = value;
-                dgvDiagnose.DataSource = value;
-            }
+            get { return (DataTable)dgvDiagnose.DataSource; }
+            set { dgvDiagnose.DataSource = value; }
         }
 
         private void btnOK_Click(object sender, EventArgs e)
