@@ -66,7 +66,7 @@ namespace Sunny.UI
     }
 
     /// <summary>
-    /// A group box holding one radio button per item.
+    /// A group box holding one radio button per item, one under another.
     /// </summary>
     public class UIRadioButtonGroup : GroupBox
     {
@@ -108,7 +108,7 @@ namespace Sunny.UI
                     RadioButton rb = new RadioButton();
                     rb.Text = item.ToString();
                     rb.AutoSize = true;
-                    rb.Location = new System.Drawing.Point(10 + group.Controls.Count * 130, 22);
+                    rb.Location = new System.Drawing.Point(10, 22 + group.Controls.Count * 30);
                     group.Controls.Add(rb);
                 }
             }

@@ -106,6 +106,17 @@ namespace MedicalInsurance.Forms
         }
         #endregion
 
+        #region 日期减一
+        /// <summary>
+        /// 日期减一
+        /// </summary>
+        private void uiSymbolButton1_Click(object sender, EventArgs e)
+        {
+            dpST_O.Value = dpST_O.Value.AddDays(-1);
+            dpED_O.Value = dpED_O.Value.AddDays(-1);
+        }
+        #endregion
+
         #region 跨省异地对账-批量对账
 
         /// <summary>

@@ -1462,6 +1462,7 @@ namespace MedicalInsurance.Forms
             this.uiSymbolButton1.Size = new System.Drawing.Size(120, 32);
             this.uiSymbolButton1.TabIndex = 2;
             this.uiSymbolButton1.Text = "前一天";
+            this.uiSymbolButton1.Click += new System.EventHandler(this.uiSymbolButton1_Click);
             // 
             // uiSymbolButton2
             // 
