@@ -1,6 +1,5 @@
-// Stand-in for the business DLL (ChengDuMedInsu2.dll, named by the interface record's DLLName).
-// The real one is a whole insurance engine; this one only reads the request and answers business
-// JSON built from what it read, and holds no directory to download.
+// 替身：业务动态库（ChengDuMedInsu2.dll，由接口记录的 DLLName 指定）。真实的动态库是完整的医保引擎；
+// 替身只读取请求，并按读到的内容返回业务 JSON，没有可下载的目录。
 using System;
 using Newtonsoft.Json.Linq;
 
@@ -17,7 +16,7 @@ namespace ChengDuMedInsu2
                 JObject joIn = JObject.Parse(inParam);
                 string businessType = (string)joIn["businessType"] ?? "";
                 if (businessType == "")
-                    return error("Register: businessType is missing");
+                    return error("Register：缺少业务类型 businessType");
 
                 JObject param = (joIn["params"] as JArray)?.Count > 0 ? joIn["params"][0] as JObject : null;
                 JObject result = new JObject();
@@ -47,7 +46,7 @@ namespace ChengDuMedInsu2
             }
             catch (Exception ex)
             {
-                return error("Register: " + ex.Message);
+                return error("Register：" + ex.Message);
             }
         }
 
@@ -56,11 +55,11 @@ namespace ChengDuMedInsu2
             try
             {
                 JObject.Parse(inParam);
-                return error("Download: the stand-in holds no directory");
+                return error("Download：替身没有可下载的目录");
             }
             catch (Exception ex)
             {
-                return error("Download: " + ex.Message);
+                return error("Download：" + ex.Message);
             }
         }
 

@@ -1,114 +1,248 @@
-// Stand-in for the hospital's HIS Iris service and the insurance Iris service (both take the same codes):
-// {"code","params":[{...}]} -> {"errorCode":0,"errorMessage":"","result":...}, or errorCode -1 with the message.
-using System.Text.Json.Nodes;
+// 替身：医院 HIS Iris 服务与医保 Iris 服务（两者接收同样的服务代码）。入参 {"code","params":[{...}]}，
+// 返回 {"errorCode":0,"errorMessage":"","result":...}，失败时 errorCode 为 -1，errorMessage 为原因。
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json.Linq;
+using static InsuServer.ServerHelper;
 
-sealed class Iris(Db db)
+namespace InsuServer;
+
+/// <summary>Iris 服务：按服务代码查询或写入 MedInsu_Tables 的表</summary>
+class IrisService
 {
-    static readonly string[] ClearingColumns = ["ApplyID", "OccurTime", "ClrWay", "ClrType", "ClearYearMonth", "PersonTime", "Sumamt",
-        "MedAcceptSumamt", "FundPay", "CashPay", "AccountPay", "Begndate", "Enddate", "OthPlcFlag", "ValidFlag", "Operator"];
+    private static readonly string[] clearingColumns = { "ApplyID", "OccurTime", "ClrWay", "ClrType", "ClearYearMonth",
+        "PersonTime", "Sumamt", "MedAcceptSumamt", "FundPay", "CashPay", "AccountPay", "Begndate", "Enddate",
+        "OthPlcFlag", "ValidFlag", "Operator" };
 
-    public JsonObject Handle(string body)
+    private readonly SqliteDatabase database;
+
+    public IrisService(SqliteDatabase database)
+    {
+        this.database = database;
+    }
+
+    public JObject Handle(string body)
     {
         try
         {
-            var req = J.Parse(body);
-            var all = req["params"] as JsonArray ?? [];
-            var reply = new JsonObject { ["errorCode"] = 0, ["errorMessage"] = "" };
-            lock (db) reply["result"] = Dispatch(J.S(req["code"]), req, all.FirstOrDefault() ?? new JsonObject(), all, reply);
+            JToken request = parseJson(body);
+            JArray allParams = getToken(request, "params") as JArray ?? new JArray();
+            JToken firstParam = new JObject();
+            if (allParams.Count > 0 && allParams[0].Type != JTokenType.Null)
+                firstParam = allParams[0];
+            JObject reply = new JObject(new JProperty("errorCode", 0), new JProperty("errorMessage", ""));
+            lock (database)
+            {
+                string code = getText(request, "code");
+                reply["result"] = dispatch(code, request, firstParam, allParams, reply);
+            }
             return reply;
         }
-        catch (Exception ex) { return new JsonObject { ["errorCode"] = -1, ["errorMessage"] = ex.Message }; }
+        catch (Exception ex)
+        {
+            return new JObject(new JProperty("errorCode", -1), new JProperty("errorMessage", ex.Message));
+        }
     }
 
-    JsonNode? Dispatch(string code, JsonNode req, JsonNode p, JsonArray all, JsonObject reply)
+    private JToken dispatch(string code, JToken request, JToken param, JArray allParams, JObject reply)
     {
         switch (code)
         {
-            case "09010021": // trade log: params[0] {in, out} or top-level inParam / outParam
-                var (inP, outP) = p["in"] != null ? (p["in"], p["out"]) : (req["inParam"], req["outParam"]);
-                if (inP is not JsonObject) throw J.E("no trade to log");
-                return new JsonObject { ["ID"] = long.Parse(db.Scalar("INSERT INTO MedInsu_Tables.TradeLog(InfNo, MsgID, InParam, OutParam, LogTime) " +
-                    "VALUES(@p0, @p1, @p2, @p3, @p4) RETURNING ID", J.S(inP["infno"]), J.S(inP["msgid"]), J.S(inP), outP == null ? null : J.S(outP), J.Now())) };
+            case "09010021":
+                return saveTradeLog(request, param);
             case "09010039":
-                return db.Rows("SELECT DISTINCT HospitalDr, HospitalNO, HospitalName FROM MedInsu_Tables.Interface " +
-                    "WHERE @p0 <= 0 OR HospitalDr = @p0 ORDER BY HospitalDr", J.L(p["hospID"]));
+                return database.Rows("SELECT DISTINCT HospitalDr, HospitalNO, HospitalName " +
+                    "FROM MedInsu_Tables.Interface WHERE @p0 <= 0 OR HospitalDr = @p0 ORDER BY HospitalDr",
+                    toLong(param, "hospID"));
             case "09010050":
-                var reg = db.Rows("SELECT * FROM MedInsu_Tables.Register WHERE HospitalDr = @p0 AND InterfaceDr = @p1 AND MdtrtID = @p2 " +
-                    "AND (@p3 = '' OR Type = @p3) AND (@p4 = '' OR AdmID = @p4) ORDER BY ID DESC LIMIT 1",
-                    J.L(p["HospitalDr"]), J.L(p["InterfaceDr"]), J.S(p["MdtrtID"]), J.S(p["Type"]), J.S(p["AdmID"]));
-                if (reg.Count == 0) throw J.E("no registration record for MdtrtID " + J.S(p["MdtrtID"]));
-                reply["data"] = reg[0]!.DeepClone();
-                return reg[0]!.DeepClone();
+                return getRegister(param, reply);
             case "09010054":
             case "09010055":
-                var dict = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
-                foreach (var r in db.Rows("SELECT Type, Code, Name FROM MedInsu_Tables.Dictionary WHERE InterfaceDr = @p0", J.L(p["interfaceDr"])))
-                {
-                    if (!dict.TryGetValue(J.S(r!["Type"]), out var codes)) dict[J.S(r["Type"])] = codes = [];
-                    codes[J.S(r["Code"])] = J.S(r["Name"]);
-                }
-                return Named(p["output"], dict);
+                return getDictionaryNames(param);
             case "09010059":
             case "09010061":
             case "09010068":
             case "09010069":
-                return new JsonObject { ["data"] = db.Rows(J.S(p["sqlStr"])) };
-            case "09010067": // set ValidFlag of the record with that ApplyID, else insert the record
-                int n = 0;
-                foreach (var item in all.OfType<JsonObject>())
-                {
-                    string apply = J.S(item["ApplyID"]);
-                    object? user = J.V(req["updateUserID"] ?? item["updateUserID"]);
-                    if (apply != "" && db.Scalar("SELECT COUNT(*) FROM MedInsu_Tables.ClearingRecord WHERE ApplyID = @p0", apply) != "0")
-                        n += db.Exec("UPDATE MedInsu_Tables.ClearingRecord SET ValidFlag = @p0, UpdateUserID = @p1 WHERE ApplyID = @p2",
-                            J.V(item["ValidFlag"]), user, apply);
-                    else
-                    {
-                        var v = ClearingColumns.Select(k => J.V(item[k])).Append(J.V(item["HospitalDr"] ?? req["HospitalDr"]))
-                            .Append(J.V(item["InterfaceDr"] ?? req["InterfaceDr"])).Append(user).ToArray();
-                        n += db.Exec($"INSERT INTO MedInsu_Tables.ClearingRecord({string.Join(", ", ClearingColumns)}, Hosp_Dr, Interface_Dr, UpdateUserID) " +
-                            $"VALUES({string.Join(", ", v.Select((_, i) => "@p" + i))})", v);
-                    }
-                }
-                return new JsonObject { ["count"] = n };
+                return new JObject(new JProperty("data", database.Rows(getText(param, "sqlStr"))));
+            case "09010067":
+                return saveClearingRecords(request, allParams);
             case "09010080":
-                return db.Rows("SELECT ID, InterfaceID, HospitalDr, HospitalNO, HospitalName, HospitalLevel, CenterURL, AreaCode, DLLName " +
-                    "FROM MedInsu_Tables.Interface WHERE HospitalDr = @p0 AND (@p1 <= 0 OR ID = @p1) ORDER BY ID", J.L(p["HospitalDr"]), J.L(p["InterfaceDr"]));
+                return database.Rows("SELECT ID, InterfaceID, HospitalDr, HospitalNO, HospitalName, HospitalLevel, " +
+                    "CenterURL, AreaCode, DLLName FROM MedInsu_Tables.Interface WHERE HospitalDr = @p0 " +
+                    "AND (@p1 <= 0 OR ID = @p1) ORDER BY ID", toLong(param, "HospitalDr"),
+                    toLong(param, "InterfaceDr"));
             case "09010081":
-                return db.Rows("SELECT Code, Name FROM MedInsu_Tables.Dictionary WHERE InterfaceDr = @p0 AND Type = @p1 ORDER BY Code",
-                    J.L(p["InterfaceDr"]), J.S(p["Type"]));
+                return database.Rows("SELECT Code, Name FROM MedInsu_Tables.Dictionary WHERE InterfaceDr = @p0 " +
+                    "AND Type = @p1 ORDER BY Code", toLong(param, "InterfaceDr"), getText(param, "Type"));
             case "09010082":
-                return new JsonObject { ["MaxVersionNO"] = db.Scalar("SELECT IFNULL(MAX(VersionNO), '0') FROM MedInsu_Tables.Directory " +
-                    "WHERE InterfaceDr = @p0 AND DirectoryType = @p1", J.L(p["InterfaceDr"]), J.S(p["DirectoryType"])) };
-            case "09010083": // rows [col0, col1, ..., version] -> Code, Name, VersionNO, Content (tab-joined)
-                int count = 0;
-                db.Exec("BEGIN");
-                try
-                {
-                    foreach (var cols in (p["data"] as JsonArray ?? []).Select(row => (row as JsonArray ?? []).Select(J.S).ToArray()).Where(c => c.Length > 0))
-                        count += db.Exec("INSERT INTO MedInsu_Tables.Directory(InterfaceDr, DirectoryType, Code, Name, VersionNO, Content) " +
-                            "VALUES(@p0, @p1, @p2, @p3, @p4, @p5)", J.L(p["InterfaceDr"]), J.S(p["DirectoryType"]),
-                            cols[0], cols.Length > 1 ? cols[1] : "", cols[^1], string.Join("\t", cols));
-                    db.Exec("COMMIT");
-                }
-                catch { db.Exec("ROLLBACK"); throw; }
-                return new JsonObject { ["count"] = count };
+                string maxVersionNO = database.Scalar("SELECT IFNULL(MAX(VersionNO), '0') FROM " +
+                    "MedInsu_Tables.Directory WHERE InterfaceDr = @p0 AND DirectoryType = @p1",
+                    toLong(param, "InterfaceDr"), getText(param, "DirectoryType"));
+                return new JObject(new JProperty("MaxVersionNO", maxVersionNO));
+            case "09010083":
+                return importDirectory(param);
             default:
-                throw J.E("unknown code: " + code);
+                throw new InvalidOperationException("未知的服务代码：" + code);
         }
     }
 
-    /// <summary>Copy of n with "field_name" beside each field whose name is a dictionary Type and whose value is a Code of it.</summary>
-    static JsonNode? Named(JsonNode? n, Dictionary<string, Dictionary<string, string>> dict)
+    /// <summary>09010021 交易日志：交易取自 params[0] 的 in/out，没有 in 时取顶层的 inParam/outParam</summary>
+    private JObject saveTradeLog(JToken request, JToken param)
     {
-        if (n is JsonArray a) return new JsonArray(a.Select(x => Named(x, dict)).ToArray());
-        if (n is not JsonObject o) return n?.DeepClone();
-        var r = new JsonObject();
-        foreach (var (k, v) in o)
+        JToken inParam = getToken(param, "in");
+        JToken outParam = getToken(param, "out");
+        if (inParam == null)
         {
-            r[k] = Named(v, dict);
-            if (v is JsonValue && dict.TryGetValue(k, out var codes) && codes.TryGetValue(J.S(v), out var name)) r[k + "_name"] = name;
+            inParam = getToken(request, "inParam");
+            outParam = getToken(request, "outParam");
         }
-        return r;
+        if (!(inParam is JObject))
+            throw new InvalidOperationException("没有要记录的交易");
+        string outText = null;
+        if (outParam != null)
+            outText = getText(outParam);
+        string id = database.Scalar("INSERT INTO MedInsu_Tables.TradeLog(InfNo, MsgID, InParam, OutParam, LogTime) " +
+            "VALUES(@p0, @p1, @p2, @p3, @p4) RETURNING ID", getText(inParam, "infno"), getText(inParam, "msgid"),
+            getText(inParam), outText, now());
+        return new JObject(new JProperty("ID", long.Parse(id)));
+    }
+
+    /// <summary>09010050 最新的登记记录，同时放在返回报文的 data 中</summary>
+    private JToken getRegister(JToken param, JObject reply)
+    {
+        JArray registers = database.Rows("SELECT * FROM MedInsu_Tables.Register WHERE HospitalDr = @p0 " +
+            "AND InterfaceDr = @p1 AND MdtrtID = @p2 AND (@p3 = '' OR Type = @p3) AND (@p4 = '' OR AdmID = @p4) " +
+            "ORDER BY ID DESC LIMIT 1", toLong(param, "HospitalDr"), toLong(param, "InterfaceDr"),
+            getText(param, "MdtrtID"), getText(param, "Type"), getText(param, "AdmID"));
+        if (registers.Count == 0)
+            throw new InvalidOperationException("未找到就诊ID为" + getText(param, "MdtrtID") + "的登记记录");
+        reply["data"] = registers[0].DeepClone();
+        return registers[0].DeepClone();
+    }
+
+    /// <summary>09010054/09010055 按接口的字典给 output 中的代码加上名称</summary>
+    private JToken getDictionaryNames(JToken param)
+    {
+        Dictionary<string, Dictionary<string, string>> dictionary =
+            new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
+        JArray rows = database.Rows("SELECT Type, Code, Name FROM MedInsu_Tables.Dictionary WHERE InterfaceDr = @p0",
+            toLong(param, "interfaceDr"));
+        foreach (JToken row in rows)
+        {
+            string type = getText(row, "Type");
+            Dictionary<string, string> codes;
+            if (!dictionary.TryGetValue(type, out codes))
+            {
+                codes = new Dictionary<string, string>();
+                dictionary[type] = codes;
+            }
+            codes[getText(row, "Code")] = getText(row, "Name");
+        }
+        return addNames(getToken(param, "output"), dictionary);
+    }
+
+    /// <summary>节点的副本：字段名是字典类别、值是其代码时，其后加上 "字段名_name" 为代码的名称</summary>
+    private static JToken addNames(JToken token, Dictionary<string, Dictionary<string, string>> dictionary)
+    {
+        if (token == null)
+            return JValue.CreateNull();
+        if (token is JArray)
+        {
+            JArray namedArray = new JArray();
+            foreach (JToken item in token)
+                namedArray.Add(addNames(item, dictionary));
+            return namedArray;
+        }
+        if (!(token is JObject))
+            return token.DeepClone();
+        JObject named = new JObject();
+        foreach (JProperty property in ((JObject)token).Properties())
+        {
+            named[property.Name] = addNames(property.Value, dictionary);
+            if (!(property.Value is JValue) || property.Value.Type == JTokenType.Null)
+                continue;
+            Dictionary<string, string> codes;
+            string name;
+            if (dictionary.TryGetValue(property.Name, out codes)
+                && codes.TryGetValue(getText(property.Value), out name))
+                named[property.Name + "_name"] = name;
+        }
+        return named;
+    }
+
+    /// <summary>09010067 清算记录：已有该 ApplyID 的记录时改其 ValidFlag，否则插入记录</summary>
+    private JObject saveClearingRecords(JToken request, JArray allParams)
+    {
+        int count = 0;
+        foreach (JToken param in allParams)
+        {
+            JObject item = param as JObject;
+            if (item == null)
+                continue;
+            string applyID = getText(item, "ApplyID");
+            JToken user = getToken(request, "updateUserID") ?? getToken(item, "updateUserID");
+            object updateUserID = toParameter(user);
+            string sql = "SELECT COUNT(*) FROM MedInsu_Tables.ClearingRecord WHERE ApplyID = @p0";
+            if (applyID != "" && database.Scalar(sql, applyID) != "0")
+            {
+                count += database.Execute("UPDATE MedInsu_Tables.ClearingRecord SET ValidFlag = @p0, " +
+                    "UpdateUserID = @p1 WHERE ApplyID = @p2", toParameter(getToken(item, "ValidFlag")), updateUserID,
+                    applyID);
+            }
+            else
+            {
+                count += insertClearingRecord(request, item, updateUserID);
+            }
+        }
+        return new JObject(new JProperty("count", count));
+    }
+
+    private int insertClearingRecord(JToken request, JObject item, object updateUserID)
+    {
+        List<object> values = new List<object>();
+        foreach (string column in clearingColumns)
+            values.Add(toParameter(getToken(item, column)));
+        JToken hospitalDr = getToken(item, "HospitalDr") ?? getToken(request, "HospitalDr");
+        JToken interfaceDr = getToken(item, "InterfaceDr") ?? getToken(request, "InterfaceDr");
+        values.Add(toParameter(hospitalDr));
+        values.Add(toParameter(interfaceDr));
+        values.Add(updateUserID);
+        string[] placeholders = new string[values.Count];
+        for (int index = 0; index < values.Count; index++)
+            placeholders[index] = "@p" + index;
+        string sql = "INSERT INTO MedInsu_Tables.ClearingRecord(" + string.Join(", ", clearingColumns) +
+            ", Hosp_Dr, Interface_Dr, UpdateUserID) VALUES(" + string.Join(", ", placeholders) + ")";
+        return database.Execute(sql, values.ToArray());
+    }
+
+    /// <summary>09010083 导入目录：每行 [列0, 列1, ..., 版本号] 存为 Code、Name、VersionNO，Content 为 Tab 连接的整行</summary>
+    private JObject importDirectory(JToken param)
+    {
+        int count = 0;
+        database.Execute("BEGIN");
+        try
+        {
+            JArray rows = getToken(param, "data") as JArray ?? new JArray();
+            foreach (JToken row in rows)
+            {
+                JArray columns = row as JArray;
+                if (columns == null || columns.Count == 0)
+                    continue;
+                string[] texts = new string[columns.Count];
+                for (int index = 0; index < columns.Count; index++)
+                    texts[index] = getText(columns[index]);
+                string name = texts.Length > 1 ? texts[1] : "";
+                count += database.Execute("INSERT INTO MedInsu_Tables.Directory(InterfaceDr, DirectoryType, Code, " +
+                    "Name, VersionNO, Content) VALUES(@p0, @p1, @p2, @p3, @p4, @p5)", toLong(param, "InterfaceDr"),
+                    getText(param, "DirectoryType"), texts[0], name, texts[texts.Length - 1], string.Join("\t", texts));
+            }
+            database.Execute("COMMIT");
+        }
+        catch
+        {
+            database.Execute("ROLLBACK");
+            throw;
+        }
+        return new JObject(new JProperty("count", count));
     }
 }

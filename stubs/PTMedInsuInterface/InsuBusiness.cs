@@ -1,5 +1,5 @@
-// Stand-in for the insurance shell DLL (PTMedInsuInterface.dll). The real one is a whole insurance
-// engine; this one only reads the request and answers business JSON built from what it read.
+// 替身：医保壳动态库（PTMedInsuInterface.dll）。真实的动态库是完整的医保引擎；
+// 替身只读取请求，并按读到的内容返回业务 JSON。
 using System;
 using Newtonsoft.Json.Linq;
 
@@ -24,7 +24,7 @@ namespace PTMedInsuInterface
                 JObject joIn = JObject.Parse(inParam);
                 string businessType = (string)joIn["businessType"] ?? "";
                 if (businessType == "")
-                    return error(methodName + ": businessType is missing");
+                    return error(methodName + "：缺少业务类型 businessType");
 
                 JObject param = (joIn["params"] as JArray)?.Count > 0 ? joIn["params"][0] as JObject : null;
                 JObject result = new JObject();
@@ -43,7 +43,7 @@ namespace PTMedInsuInterface
             }
             catch (Exception ex)
             {
-                return error(methodName + ": " + ex.Message);
+                return error(methodName + "：" + ex.Message);
             }
         }
 

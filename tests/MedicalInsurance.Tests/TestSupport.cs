@@ -37,7 +37,6 @@ namespace MedicalInsurance.Tests
             for (int i = 0; i < 150 && !Listening(Url); i++)
                 System.Threading.Thread.Sleep(200);
             WriteConfig(Url);
-            Sql("UPDATE MedInsu_Tables.Interface SET CenterURL='" + Url + "/center'");
         }
 
         public static void WriteConfig(string url)
