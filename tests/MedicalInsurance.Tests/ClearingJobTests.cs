@@ -24,15 +24,11 @@ namespace MedicalInsurance.Tests
             this.server = server;
         }
 
-        /// <summary>A settlement of hospital 55 in HIS and, when centreSum is given, in the centre's ledger.</summary>
-        private void Settle(string id, string day, int interfaceDr, string insutype, string clrType, string insuplc, string sum, string fund, string acct, string centreSum)
-        {
-            server.Sql("INSERT INTO MedInsu_Tables.Settlement(Hosp_Dr, Interface_Dr, MdtrtID, SettlementID, PersonnelNO, PatientName, admType, InsuranceType, ClearingType, ClearingWay, ClearingOrgan, insuplc_admdvs, BillType, Sumamt, FundPaySumamt, AccountPaySumamt, PersonCashPay, HealthInsurancePay, SettlementTime, OccurTime, ValidFlag) " +
-                $"VALUES (55, {interfaceDr}, 'M{id}', '{id}', 'P{id}', '患者{id}', '2', '{insutype}', '{clrType}', '1', '510100', '{insuplc}', 1, {sum}, {fund}, {acct}, {sum}-{fund}-{acct}, {fund}, '{day} 09:00:00', '{day} 09:00:00', 1)");
-            if (centreSum != null)
-                server.Sql("INSERT INTO CenterSettlement(fixmedins_code, setl_id, mdtrt_id, psn_no, insutype, clr_type, setl_optins, insuplc_admdvs, medfee_sumamt, fund_pay_sumamt, acct_pay, cash_payamt, setl_time, refd_setl_flag) " +
-                    $"VALUES ('H51010604235', '{id}', 'M{id}', 'P{id}', '{insutype}', '{clrType}', '510100', '{insuplc}', {centreSum}, {fund}, {acct}, {sum}-{fund}-{acct}, '{day} 09:00:00', '0')");
-        }
+        /// <summary>The columns of a settlement of hospital 55 in HIS; the values follow in each test.</summary>
+        private const string HisSettlement = "INSERT INTO MedInsu_Tables.Settlement(Hosp_Dr, Interface_Dr, MdtrtID, SettlementID, PersonnelNO, PatientName, admType, InsuranceType, ClearingType, ClearingWay, ClearingOrgan, insuplc_admdvs, BillType, Sumamt, FundPaySumamt, AccountPaySumamt, PersonCashPay, HealthInsurancePay, SettlementTime, OccurTime, ValidFlag) VALUES ";
+
+        /// <summary>The columns of a settlement in the centre's ledger; the values follow in each test.</summary>
+        private const string CentreSettlement = "INSERT INTO CenterSettlement(fixmedins_code, setl_id, mdtrt_id, psn_no, insutype, clr_type, setl_optins, insuplc_admdvs, medfee_sumamt, fund_pay_sumamt, acct_pay, cash_payamt, setl_time, refd_setl_flag) VALUES ";
 
         private static Clearing Open()
         {
@@ -65,10 +61,16 @@ namespace MedicalInsurance.Tests
         {
             if (server.Sql("SELECT count(*) AS n FROM MedInsu_Tables.Settlement WHERE SettlementID='T2403001'")[0]["n"].ToString() == "0")
             {
-                Settle("T2403001", "2024-03-04", 5, "310", "21", "510106", "100.00", "60.00", "20.00", "100.00");
-                Settle("T2403002", "2024-03-05", 5, "310", "21", "510106", "50.50", "30.00", "10.50", "50.50");
-                Settle("T2403003", "2024-03-06", 5, "390", "11", "510106", "80.00", "40.00", "0", "88.00");
-                Settle("T2403004", "2024-03-07", 5, "510", "21", "510106", "30.00", "20.00", "5.00", null);
+                server.Sql(HisSettlement +
+                    "(55, 5, 'MT2403001', 'T2403001', 'PT2403001', '患者T2403001', '2', '310', '21', '1', '510100', '510106', 1, 100.00, 60.00, 20.00, 20.00, 60.00, '2024-03-04 09:00:00', '2024-03-04 09:00:00', 1), " +
+                    "(55, 5, 'MT2403002', 'T2403002', 'PT2403002', '患者T2403002', '2', '310', '21', '1', '510100', '510106', 1, 50.50, 30.00, 10.50, 10.00, 30.00, '2024-03-05 09:00:00', '2024-03-05 09:00:00', 1), " +
+                    "(55, 5, 'MT2403003', 'T2403003', 'PT2403003', '患者T2403003', '2', '390', '11', '1', '510100', '510106', 1, 80.00, 40.00, 0, 40.00, 40.00, '2024-03-06 09:00:00', '2024-03-06 09:00:00', 1), " +
+                    "(55, 5, 'MT2403004', 'T2403004', 'PT2403004', '患者T2403004', '2', '510', '21', '1', '510100', '510106', 1, 30.00, 20.00, 5.00, 5.00, 20.00, '2024-03-07 09:00:00', '2024-03-07 09:00:00', 1)");
+                // T2403003 differs at the centre; T2403004 is not there.
+                server.Sql(CentreSettlement +
+                    "('H51010604235', 'T2403001', 'MT2403001', 'PT2403001', '310', '21', '510100', '510106', 100.00, 60.00, 20.00, 20.00, '2024-03-04 09:00:00', '0'), " +
+                    "('H51010604235', 'T2403002', 'MT2403002', 'PT2403002', '310', '21', '510100', '510106', 50.50, 30.00, 10.50, 10.00, '2024-03-05 09:00:00', '0'), " +
+                    "('H51010604235', 'T2403003', 'MT2403003', 'PT2403003', '390', '11', '510100', '510106', 88.00, 40.00, 0, 40.00, '2024-03-06 09:00:00', '0')");
             }
             Clearing c = Open();
             Get<UIComboBox>(c, "cbxInterface").SelectedIndex = 1;
@@ -160,7 +162,7 @@ namespace MedicalInsurance.Tests
                 Assert.Empty(Ui.Click(c, "tsmCheckDetail_Single"));
                 DataRow missing = Table(c, "dgvCenterSettlRec").Select("setl_id='T2403004'").Single();
                 Assert.Equal("1", missing["stmt_rslt"]);
-                Assert.Contains("not in the centre ledger", missing["memo"].ToString());
+                Assert.Contains("中心无此结算记录", missing["memo"].ToString());
             }
         }
 
@@ -257,7 +259,8 @@ namespace MedicalInsurance.Tests
         [Fact]
         public void ClearingAppliesOnceRecordsItAndCancelsIt()
         {
-            Settle("T2405001", "2024-05-03", 5, "310", "21", "510106", "200.00", "150.00", "30.00", "200.00");
+            server.Sql(HisSettlement + "(55, 5, 'MT2405001', 'T2405001', 'PT2405001', '患者T2405001', '2', '310', '21', '1', '510100', '510106', 1, 200.00, 150.00, 30.00, 20.00, 150.00, '2024-05-03 09:00:00', '2024-05-03 09:00:00', 1)");
+            server.Sql(CentreSettlement + "('H51010604235', 'T2405001', 'MT2405001', 'PT2405001', '310', '21', '510100', '510106', 200.00, 150.00, 30.00, 20.00, '2024-05-03 09:00:00', '0')");
             using (Clearing c = OpenClearingSummary(5))
             {
                 DataTable sum = Table(c, "dgvClearingSum");
@@ -274,14 +277,14 @@ namespace MedicalInsurance.Tests
                 string applyId = records.Rows[0]["ApplyID"].ToString();
                 Get<UIDataGridView>(c, "dgvClearingData").CurrentCell = Get<UIDataGridView>(c, "dgvClearingData").Rows[0].Cells[0];
                 Assert.Equal(new[] { "撤销清算成功" }, Ui.Click(c, "btnCancleClearing"));
-                Assert.Equal("-1", server.Sql("SELECT ValidFlag FROM MedInsu_Tables.ClearingRecord WHERE ApplyID='" + applyId + "'")[0]["ValidFlag"].ToString());
                 Assert.StartsWith("撤销清算失败：", Ui.Click(c, "btnCancleClearing").Single());
                 // By occurrence time, cancelled only.
                 Get<UIRadioButtonGroup>(c, "rbgTimeWay").SelectedIndex = 0;
                 Get<UIComboBox>(c, "cbValid_3").SelectedIndex = 2;
                 Range(c, "dpST_3", "dpED_3", DateTime.Today, DateTime.Today);
                 Ui.Click(c, "btnQueryClearing");
-                Assert.Single(Table(c, "dgvClearingData").Select("ApplyID='" + applyId + "'"));
+                DataRow cancelled = Table(c, "dgvClearingData").Rows.Cast<DataRow>().Single(r => r["ApplyID"].ToString() == applyId);
+                Assert.Equal("-1", cancelled["ValidFlag"].ToString());
             }
         }
 
@@ -301,8 +304,12 @@ namespace MedicalInsurance.Tests
         [Fact]
         public void BatchClearingAppliesForEveryRow()
         {
-            Settle("T2406001", "2024-06-03", 5, "310", "21", "510106", "20.00", "10.00", "5.00", "20.00");
-            Settle("T2406002", "2024-06-04", 5, "390", "11", "510106", "40.00", "30.00", "0", "40.00");
+            server.Sql(HisSettlement +
+                "(55, 5, 'MT2406001', 'T2406001', 'PT2406001', '患者T2406001', '2', '310', '21', '1', '510100', '510106', 1, 20.00, 10.00, 5.00, 5.00, 10.00, '2024-06-03 09:00:00', '2024-06-03 09:00:00', 1), " +
+                "(55, 5, 'MT2406002', 'T2406002', 'PT2406002', '患者T2406002', '2', '390', '11', '1', '510100', '510106', 1, 40.00, 30.00, 0, 10.00, 30.00, '2024-06-04 09:00:00', '2024-06-04 09:00:00', 1)");
+            server.Sql(CentreSettlement +
+                "('H51010604235', 'T2406001', 'MT2406001', 'PT2406001', '310', '21', '510100', '510106', 20.00, 10.00, 5.00, 5.00, '2024-06-03 09:00:00', '0'), " +
+                "('H51010604235', 'T2406002', 'MT2406002', 'PT2406002', '390', '11', '510100', '510106', 40.00, 30.00, 0, 10.00, '2024-06-04 09:00:00', '0')");
             using (Clearing c = OpenClearingSummary(6))
             {
                 Assert.Equal(2, Table(c, "dgvClearingSum").Rows.Count);
@@ -314,7 +321,8 @@ namespace MedicalInsurance.Tests
         [Fact]
         public void OtherPlaceClearingUsesS3203AndItsCancelS3204()
         {
-            Settle("T2408001", "2024-08-03", 1, "310", "99927", "440100", "70.00", "50.00", "10.00", "70.00");
+            server.Sql(HisSettlement + "(55, 1, 'MT2408001', 'T2408001', 'PT2408001', '患者T2408001', '2', '310', '99927', '1', '510100', '440100', 1, 70.00, 50.00, 10.00, 10.00, 50.00, '2024-08-03 09:00:00', '2024-08-03 09:00:00', 1)");
+            server.Sql(CentreSettlement + "('H51010604235', 'T2408001', 'MT2408001', 'PT2408001', '310', '99927', '510100', '440100', 70.00, 50.00, 10.00, 10.00, '2024-08-03 09:00:00', '0')");
             using (Clearing c = Open())
             {
                 Get<UIComboBox>(c, "cbInterface_2").SelectedIndex = 0;
@@ -336,8 +344,13 @@ namespace MedicalInsurance.Tests
         [Fact]
         public void OtherPlaceSettlementsAreCheckedSinglyAndInBatch()
         {
-            Settle("T2409001", "2024-09-03", 1, "310", "99927", "440100", "60.00", "40.00", "10.00", "60.00");
-            Settle("T2409002", "2024-09-04", 1, "310", "99927", "440100", "90.00", "70.00", "0", "95.00");
+            server.Sql(HisSettlement +
+                "(55, 1, 'MT2409001', 'T2409001', 'PT2409001', '患者T2409001', '2', '310', '99927', '1', '510100', '440100', 1, 60.00, 40.00, 10.00, 10.00, 40.00, '2024-09-03 09:00:00', '2024-09-03 09:00:00', 1), " +
+                "(55, 1, 'MT2409002', 'T2409002', 'PT2409002', '患者T2409002', '2', '310', '99927', '1', '510100', '440100', 1, 90.00, 70.00, 0, 20.00, 70.00, '2024-09-04 09:00:00', '2024-09-04 09:00:00', 1)");
+            // T2409002 differs at the centre.
+            server.Sql(CentreSettlement +
+                "('H51010604235', 'T2409001', 'MT2409001', 'PT2409001', '310', '99927', '510100', '440100', 60.00, 40.00, 10.00, 10.00, '2024-09-03 09:00:00', '0'), " +
+                "('H51010604235', 'T2409002', 'MT2409002', 'PT2409002', '310', '99927', '510100', '440100', 95.00, 70.00, 0, 20.00, '2024-09-04 09:00:00', '0')");
             using (Clearing c = Open())
             {
                 Range(c, "dpST_O", "dpED_O", new DateTime(2024, 9, 1), new DateTime(2024, 10, 1));
@@ -372,6 +385,8 @@ namespace MedicalInsurance.Tests
                 Range(c, "dpST_O", "dpED_O", new DateTime(2024, 9, 1), new DateTime(2024, 9, 2));
                 Ui.Click(c, "uiSymbolButton2");
                 Assert.Equal("2024-09-02 00:00:00", Get<UIDatetimePicker>(c, "dpST_O").Text);
+                Ui.Click(c, "uiSymbolButton1");
+                Assert.Equal("2024-09-02 00:00:00", Get<UIDatetimePicker>(c, "dpED_O").Text);
             }
         }
     }

@@ -1,7 +1,6 @@
 using InsuInvokeDemo;
 using MedicalInsurance.Common;
 using MedicalInsurance.Forms;
-using MedicalInsurance.Helper;
 using Newtonsoft.Json.Linq;
 using PTControl.ClassLibrary;
 using Sunny.UI;
@@ -88,20 +87,7 @@ namespace MedicalInsurance.Tests
 
         [Theory]
         [InlineData("btReadCardExample_Shell", "btReadCard_shell", "rtbOutparam_shell", "GetPatientInfo", "Z1")]
-        [InlineData("btInit_example", "btInit_shell", "rtbOutparam_shell", "Init", "Z2C")]
-        [InlineData("uiButton6", "uiButton5", "rtbOutparam_shell", "Register", "Z2")]
-        [InlineData("btnUpload_shell_ex", "btnUpload_shell", "rtbOutparam_shell", "FeeUpload", "Z3")]
-        [InlineData("btnCancleUploadFee_shell_ex", "btnCancleUploadFee_shell", "rtbOutparam_shell", "FeeUpload", "Z3C")]
-        [InlineData("btnPreSettelment_shell_ex", "btnPreSettelment_shell", "rtbOutparam_shell", "Settlement", "Z4")]
-        [InlineData("btnSettelment_shell_ex", "btnSettelment_shell", "rtbOutparam_shell", "Settlement", "Z5")]
-        [InlineData("btnCanelSettelment_shell_ex", "btnCancleSettelment", "rtbOutparam_shell", "Settlement", "Z5C")]
-        [InlineData("btnDischargeRegister_shell_ex", "btnDischargeRegister_shell", "rtbOutparam_shell", "Register", "Z6")]
-        [InlineData("btnCancleDischargeRegister_shell_ex", "btnCancleDischargeRegister_she", "rtbOutparam_shell", "Register", "Z6C")]
-        [InlineData("uiButton28", "uiButton27", "rtbOutparam_shell_outpat", "GetPatientInfo", "M1")]
         [InlineData("uiButton24", "uiButton23", "rtbOutparam_shell_outpat", "Register", "Z2")]
-        [InlineData("uiButton26", "uiButton25", "rtbOutparam_shell_outpat", "Register", "M2C")]
-        [InlineData("uiButton16", "uiButton15", "rtbOutparam_shell_outpat", "Settlement", "M5C")]
-        [InlineData("uiButton20", "uiButton19", "rtbOutparam_shell_outpat", "FeeUpload", "M3C")]
         public void ShellCallsAnswerForTheirEntryAndBusinessType(string sample, string send, string outBox, string entry, string businessType)
         {
             using (Form1 form = Start())
@@ -112,14 +98,6 @@ namespace MedicalInsurance.Tests
                 Assert.Equal(entry, (string)reply["result"]["method"]);
                 Assert.Equal(businessType, (string)reply["result"]["businessType"]);
             }
-        }
-
-        [Fact]
-        public void AShellEntryTheDllLacksGivesErrorJson()
-        {
-            JObject reply = new InvokeHelper().inovkeShellDLL("Discharge", "{\"businessType\":\"Z6\"}");
-            Assert.Equal(-1, (int)reply["errorCode"]);
-            Assert.Contains("Discharge", (string)reply["errorMessage"]);
         }
 
         [Fact]

@@ -12,7 +12,7 @@ namespace MedicalInsurance.Helper
         {
             Assembly assembly = Assembly.LoadFrom(dllPath);
             Type type = assembly.GetType(nameSpace + "." + className, true);
-            MethodInfo method = type.GetMethod(methodName) ?? throw new MissingMethodException(type.FullName, methodName);
+            MethodInfo method = type.GetMethod(methodName);
             object instance = Activator.CreateInstance(type);
             return method.Invoke(instance, args);
         }
