@@ -4,6 +4,7 @@ using MedicalInsurance.Forms;
 using Newtonsoft.Json.Linq;
 using Sunny.UI;
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -48,12 +49,19 @@ namespace MedicalInsurance.Tests
             Get<UIDatetimePicker>(c, ed).Value = to;
         }
 
-        /// <summary>Makes the first row matching filter the current row of the grid.</summary>
+        /// <summary>Makes the first row matching filter the current row of the grid, wherever sorting put it.</summary>
         private static void Choose(Clearing c, string grid, string filter)
         {
-            DataTable dt = Table(c, grid);
+            DataRow row = Table(c, grid).Select(filter)[0];
             UIDataGridView dgv = Get<UIDataGridView>(c, grid);
-            dgv.CurrentCell = dgv.Rows[dt.Rows.IndexOf(dt.Select(filter)[0])].Cells[0];
+            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem).Row == row).Cells[0];
+        }
+
+        /// <summary>Sorts the grid by a column, as a click on the column header does.</summary>
+        private static void Sort(Clearing c, string grid, string column, ListSortDirection direction)
+        {
+            UIDataGridView dgv = Get<UIDataGridView>(c, grid);
+            dgv.Sort(dgv.Columns[column], direction);
         }
 
         /// <summary>Interface 5, the summary of March 2024.</summary>
@@ -107,6 +115,17 @@ namespace MedicalInsurance.Tests
                 Assert.Equal(150.5, Convert.ToDouble(row["medfee_sumamt"]));
                 Assert.Equal(2L, Convert.ToInt64(row["fixmedins_setl_cnt"]));
                 Assert.Equal(30.5, Convert.ToDouble(row["acct_pay"]));
+                // Without the insurance-type group, its filter still applies; without any group, one total.
+                UICheckBoxGroup groups = Get<UICheckBoxGroup>(c, "cbgGroupSet");
+                groups.SetItemCheckState(1, false);
+                Get<UIComboBox>(c, "cbxInsuType").SelectedValue = "310";
+                Ui.Click(c, "btnQuerySettlSummary");
+                Assert.Equal(150.5, Convert.ToDouble(Table(c, "dgvSettlSummary").Rows[0]["medfee_sumamt"]));
+                for (int i = 0; i < 5; i++)
+                    groups.SetItemCheckState(i, false);
+                Get<UIComboBox>(c, "cbxInsuType").SelectedIndex = -1;
+                Ui.Click(c, "btnQuerySettlSummary");
+                Assert.Equal(260.5, Convert.ToDouble(Table(c, "dgvSettlSummary").Rows.Cast<DataRow>().Single()["medfee_sumamt"]));
             }
         }
 
@@ -115,6 +134,7 @@ namespace MedicalInsurance.Tests
         {
             using (Clearing c = OpenMarchSummary())
             {
+                Sort(c, "dgvSettlSummary", "medfee_sumamt", ListSortDirection.Ascending);
                 Choose(c, "dgvSettlSummary", "insutype='310'");
                 GlobalVariables.signno = "";
                 Assert.Equal(new[] { "对总账成功" }, Ui.Click(c, "tsmCheck_Single"));
@@ -123,6 +143,12 @@ namespace MedicalInsurance.Tests
                 string failed = Ui.Click(c, "tsmCheck_Single").Single();
                 Assert.StartsWith("对总账失败：", failed);
                 Assert.Contains("88", failed);
+                // A reply whose output does not decrypt is a failure of the check.
+                using (FixedReplyServer centre = new FixedReplyServer("{\"infcode\":0,\"err_msg\":\"\",\"output\":\"00\"}"))
+                {
+                    GlobalVariables.centerURL = centre.Url;
+                    Assert.StartsWith("对总账失败：", Ui.Click(c, "tsmCheck_Single").Single());
+                }
             }
         }
 
@@ -163,6 +189,11 @@ namespace MedicalInsurance.Tests
                 DataRow missing = Table(c, "dgvCenterSettlRec").Select("setl_id='T2403004'").Single();
                 Assert.Equal("1", missing["stmt_rslt"]);
                 Assert.Contains("中心无此结算记录", missing["memo"].ToString());
+                // The upload carries the zip's own name; the result is unpacked into a folder named after its file.
+                JArray files = server.Sql("SELECT filename FROM CenterFile ORDER BY file_qury_no DESC LIMIT 2");
+                Assert.Matches(@"^\d{18}\.zip$", files[1]["filename"].ToString());
+                string result = files[0]["filename"].ToString();
+                Assert.True(File.Exists(Path.Combine(Environment.CurrentDirectory, "Download", result.Substring(0, result.Length - 4), "result.txt")));
             }
         }
 
@@ -185,6 +216,11 @@ namespace MedicalInsurance.Tests
                 Choose(c, "dgvSettlSummary", "insutype='310'");
                 Ui.Click(c, "tsmHisRecord");
                 TextBox tmp = Get<TextBox>(c, "tbTmp");
+                // Before compress there is no zip: the upload fails and sends nothing.
+                string files = "SELECT count(*) AS n FROM CenterFile";
+                int before = (int)server.Sql(files)[0]["n"];
+                Assert.ThrowsAny<Exception>(() => Ui.Click(c, "tsmUploadZIP"));
+                Assert.Equal(before, (int)server.Sql(files)[0]["n"]);
                 Ui.Click(c, "tsmExport");
                 Ui.Click(c, "tsmCompress");
                 Ui.Click(c, "tsmZIPToSDec");
@@ -233,6 +269,10 @@ namespace MedicalInsurance.Tests
                 Get<UIRichTextBox>(c, "rtbCheckDetailLog").Text = "{\"data\":{\"insutype\":\"310\",\"clr_type\":\"21\",\"setl_optins\":\"HAND0001\",\"medfee_sumamt\":\"0\",\"fund_pay_sumamt\":\"0\",\"acct_pay\":\"0\",\"fixmedins_setl_cnt\":\"0\",\"stmt_begndate\":\"2024-01-01 00:00:00\",\"stmt_enddate\":\"2024-01-02 00:00:00\"}}";
                 Ui.Click(c, "tsmHandCheck");
                 Assert.Equal(before + 1, (int)server.Sql(count)[0]["n"]);
+                // A call to a centre that is down is logged too.
+                GlobalVariables.centerURL = "http://127.0.0.1:" + InsuServerFixture.FreePort() + "/center";
+                Ui.Click(c, "tsmHandCheck");
+                Assert.Equal(before + 2, (int)server.Sql(count)[0]["n"]);
             }
         }
 
@@ -313,7 +353,12 @@ namespace MedicalInsurance.Tests
             using (Clearing c = OpenClearingSummary(6))
             {
                 Assert.Equal(2, Table(c, "dgvClearingSum").Rows.Count);
-                Assert.StartsWith("批量清算完成，共2行，失败0行", Ui.Click(c, "btnPatchClr").Single());
+                Sort(c, "dgvClearingSum", "medfee_sumamt", ListSortDirection.Ascending);
+                Choose(c, "dgvClearingSum", "clr_type='11'");
+                Assert.Equal(new[] { "清算成功" }, Ui.Click(c, "tmsClearing_2"));
+                Assert.Equal("11", server.Sql("SELECT ClrType FROM MedInsu_Tables.ClearingRecord WHERE ClearYearMonth='202406'")[0]["ClrType"].ToString());
+                // The batch applies for the other row; the centre refuses the one already applied for.
+                Assert.StartsWith("批量清算完成，共2行，失败1行", Ui.Click(c, "btnPatchClr").Single());
                 Assert.Equal("2", server.Sql("SELECT count(*) AS n FROM MedInsu_Tables.ClearingRecord WHERE ClearYearMonth='202406' AND ValidFlag=1")[0]["n"].ToString());
             }
         }
@@ -356,6 +401,7 @@ namespace MedicalInsurance.Tests
                 Range(c, "dpST_O", "dpED_O", new DateTime(2024, 9, 1), new DateTime(2024, 10, 1));
                 Ui.Click(c, "uiButton3");
                 Assert.Equal(2, Table(c, "dgvOthCheck").Rows.Count);
+                Sort(c, "dgvOthCheck", "Sumamt", ListSortDirection.Descending);
                 Choose(c, "dgvOthCheck", "SettlementID='T2409001'");
                 Assert.Equal(new[] { "对账成功" }, Ui.Click(c, "tsmOthPlcCheck"));
                 Ui.Click(c, "uiButton2");

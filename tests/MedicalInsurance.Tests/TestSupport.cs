@@ -92,6 +92,43 @@ namespace MedicalInsurance.Tests
         }
     }
 
+    /// <summary>A server on a free loopback port that gives every request the same reply, until disposed.</summary>
+    public sealed class FixedReplyServer : IDisposable
+    {
+        private readonly HttpListener listener = new HttpListener();
+        public readonly string Url = "http://127.0.0.1:" + InsuServerFixture.FreePort() + "/";
+
+        public FixedReplyServer(string reply)
+        {
+            listener.Prefixes.Add(Url);
+            listener.Start();
+            byte[] body = Encoding.UTF8.GetBytes(reply);
+            new System.Threading.Thread(() => Serve(body)) { IsBackground = true }.Start();
+        }
+
+        private void Serve(byte[] body)
+        {
+            try
+            {
+                while (true)
+                {
+                    HttpListenerContext context = listener.GetContext();
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            }
+            catch (Exception)
+            {
+                // GetContext throws once the listener is closed.
+            }
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
+        }
+    }
+
     [CollectionDefinition("server")]
     public class ServerCollection : ICollectionFixture<InsuServerFixture> { }
 

@@ -106,13 +106,20 @@ namespace MedicalInsurance.Business
                 // throws and the method returns -1.
                 string verNo = ver["MaxVersionNO"].ToString();
                 resultCode = JsonHelper.parseBusinessJson(ver, out errorMessage);
-                // Downloads repeat while each call returns 0, and the first nonzero code ends the
-                // loop and is returned.
+                // Downloads repeat from the newest imported version while each call returns 0; the
+                // first nonzero code ends the loop and is returned, and so does a version that the
+                // import left unchanged.
                 while (resultCode == 0)
                 {
                    
                     resultCode = SingleDownload(verNo, directoryType,uiProcessBar,out errorMessage);
-
+                    if (resultCode == 0)
+                    {
+                        string lastVerNo = verNo;
+                        verNo = insuServices.getDirectoryMaxVersionNO(directoryType)["MaxVersionNO"].ToString();
+                        if (verNo == lastVerNo)
+                            break;
+                    }
                 }
                 return resultCode;
             }

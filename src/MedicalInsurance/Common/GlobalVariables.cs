@@ -502,8 +502,8 @@ namespace MedicalInsurance.Common
             hospitalDr = int.Parse(joInParam["hospitalDr"].ToString());
             interfaceDr = int.Parse(joInParam["InterfaceDr"].ToString());
             hospitalName = joInParam["hospitalName"].ToString();//配置医院名称后初始化
-            operatorNO = joInParam["hospitalDr"].ToString();
-            operatorName = joInParam["hospitalDr"].ToString();
+            operatorNO = (string)joInParam["operatorNO"];
+            operatorName = (string)joInParam["operatorName"];
         }
 
 

@@ -19,11 +19,10 @@ namespace MedicalInsurance.Forms
         {
             error = "";
 
-            // Assumes the grid is bound to a DataTable and has a current row; CurrentRow.Index
-            // indexes the table directly, so sorting or filtering the grid view would pick a
-            // different row.
+            // Assumes the grid is bound to a DataTable and has a current row; the table row is
+            // found from the grid's row, so a sorted grid still gives the row shown.
             DataTable dtCheck = (DataTable)dgvSettlSummary.DataSource;
-            int index = dgvSettlSummary.CurrentRow.Index;
+            int index = currentTableRowIndex(dgvSettlSummary);
 
             dynamic input = new JObject();
             input.insutype = dtCheck.Rows[index]["insutype"].ToString();
@@ -66,7 +65,7 @@ namespace MedicalInsurance.Forms
             error = "";
 
             DataTable dtCheck = (DataTable)dgvOthCheck.DataSource;
-            int index = dgvOthCheck.CurrentRow.Index;
+            int index = currentTableRowIndex(dgvOthCheck);
 
             // Sets the shared area code from this row before the call, and leaves it set
             // afterwards.

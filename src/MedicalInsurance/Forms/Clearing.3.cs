@@ -22,7 +22,7 @@ namespace MedicalInsurance.Forms
             error = "";
             DataTable dt = (DataTable)dgvClearingSum.DataSource;
             // Throws if no row is selected, since CurrentRow is null then.
-            int row = dgvClearingSum.CurrentRow.Index;
+            int row = currentTableRowIndex(dgvClearingSum);
             JObject clrs = new JObject();
             clrs.Add("clr_type", dt.Rows[row]["clr_type"].ToString());
             clrs.Add("clr_way", dt.Rows[row]["clr_way"].ToString());

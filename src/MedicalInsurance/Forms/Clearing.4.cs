@@ -20,7 +20,7 @@ namespace MedicalInsurance.Forms
 
             error = "";
             DataTable dt = (DataTable)dgvClearingSum.DataSource;
-            int index = dgvClearingSum.CurrentRow.Index;
+            int index = currentTableRowIndex(dgvClearingSum);
 
             dynamic ydString = new JObject();
             ydString.clr_type = dt.Rows[index]["clr_type"].ToString();
@@ -90,7 +90,7 @@ namespace MedicalInsurance.Forms
             error = "";
             DataTable dt = (DataTable)dgvClearingData.DataSource;
 
-            int index = dgvClearingData.CurrentRow.Index;
+            int index = currentTableRowIndex(dgvClearingData);
             dynamic ydString = new JObject();
 
             ydString.clr_appy_evt_id = dt.Rows[index]["ApplyID"].ToString();
@@ -148,7 +148,7 @@ namespace MedicalInsurance.Forms
             error = "";
             DataTable dt = (DataTable)dgvClearingData.DataSource;
 
-            int index = dgvClearingData.CurrentRow.Index;
+            int index = currentTableRowIndex(dgvClearingData);
             dynamic ydString = new JObject();
 
             ydString.clr_appy_evt_id = dt.Rows[index]["ApplyID"].ToString();
@@ -224,7 +224,7 @@ namespace MedicalInsurance.Forms
 
                 string groupBy = " ";
                 DataTable dt = (DataTable)dgvSettlSummary.DataSource;
-                int index1 = dgvSettlSummary.CurrentRow.Index;
+                int index1 = currentTableRowIndex(dgvSettlSummary);
 
                 if (cbgGroupSet.GetItemCheckState(0))
                 {

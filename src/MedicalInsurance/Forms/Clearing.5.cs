@@ -58,9 +58,9 @@ namespace MedicalInsurance.Forms
             }
             catch
             {
-                // Any failure, such as a missing file, returns the empty array instead of
-                // throwing. The caller then uploads an empty "in" array.
-                return BuffData;
+                // A missing or unreadable file is passed on to the caller, so nothing is uploaded
+                // in its place.
+                throw;
             }
             finally
             {
@@ -192,7 +192,7 @@ namespace MedicalInsurance.Forms
             DataTable dtCenterRec = (DataTable)dgvSettlSummary.DataSource;
             // Uses the selected summary row. This throws when there is no current row or when
             // DataSource is not a DataTable.
-            int currRowIndex = dgvSettlSummary.CurrentRow.Index;
+            int currRowIndex = currentTableRowIndex(dgvSettlSummary);
             dynamic jo = new JObject();
             #region setJsonParam
 
@@ -275,8 +275,10 @@ namespace MedicalInsurance.Forms
             for (int i = 0; i < settlLines.Length; i++)
             {
                 // The appended tab guarantees at least one extra field. Lines with fewer than 10
-                // columns still make settlCol[9] throw.
+                // columns, such as a blank line, are passed over.
                 string[] settlCol = (settlLines[i] + "\t").Split('\t');
+                if (settlCol.Length < 10)
+                    continue;
                 DataRow dr = fileSettl.NewRow();
                 // sn is zero-based and follows the order of lines in the file.
                 dr["sn"] = i;
@@ -329,9 +331,8 @@ namespace MedicalInsurance.Forms
                 string zip2Dec = "[" + byteArrayToDecString(sm4BufferData) + "]";
                 JObject FsInfo = new JObject();
                 FsInfo.Add("in", JArray.Parse(zip2Dec));
-                // The upload filename comes from the txtName field, not from zipPath, so it
-                // matches only when the manual export set txtName.
-                FsInfo.Add("filename", txtName + ".zip");
+                // The upload filename is the name of the zip that is uploaded.
+                FsInfo.Add("filename", Path.GetFileName(zipPath));
                 FsInfo.Add("fixmedins_code", GlobalVariables.hospitalNO);
                 JObject requestParam = new JObject();
                 requestParam.Add("fsUploadIn", FsInfo);

@@ -21,7 +21,7 @@ namespace MedicalInsurance.Forms
             {
                
                 DataTable temp = (DataTable)dgvSettlSummary.DataSource;
-                int index = dgvSettlSummary.CurrentRow.Index;
+                int index = currentTableRowIndex(dgvSettlSummary);
 
                 Common.GlobalVariables.patientAreaCode = "";
 
@@ -115,7 +115,7 @@ namespace MedicalInsurance.Forms
             try
             {
      
-                string name = fileName.Substring(1, fileName.Length - 4);
+                string name = fileName.Substring(0, fileName.Length - 4);
 
                 string downloadTxt = System.Environment.CurrentDirectory + "\\Download\\" + name; //txt文件目录
 
@@ -161,6 +161,8 @@ namespace MedicalInsurance.Forms
                 for (int i = 0; i < fileArr.Length; i++)
                 {
                     string[] arrTemp = (fileArr[i] + "\t").Split('\t');
+                    if (arrTemp.Length < 10)
+                        continue;
                     DataRow dataRow = tempTable.NewRow();
 
 
@@ -278,6 +280,15 @@ namespace MedicalInsurance.Forms
 
         #region DataGridView索引
 
+        /// <summary>
+        /// 表格当前行在数据源 DataTable 中的行号；按列排序后与表格的行号不同
+        /// </summary>
+        private static int currentTableRowIndex(DataGridView dgv)
+        {
+            DataRow dataRow = ((DataRowView)dgv.CurrentRow.DataBoundItem).Row;
+            return dataRow.Table.Rows.IndexOf(dataRow);
+        }
+
         private void dgvRowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             //获取记录序号
@@ -394,7 +405,7 @@ namespace MedicalInsurance.Forms
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            int index = dgvHisSettlRec.CurrentRow.Index;
+            int index = currentTableRowIndex(dgvHisSettlRec);
 
             DataTable tempTable = (DataTable)dgvHisSettlRec.DataSource;
 
@@ -457,7 +468,7 @@ namespace MedicalInsurance.Forms
 
             if (cbClrType_2.Text != "")
             {
-                sqlStr += " and clr_type ='" + cbClrType_2.SelectedValue + "'"; 
+                sqlStr += " and ClearingType ='" + cbClrType_2.SelectedValue + "'"; 
             }
 
             if (tbSettlOption_2.Text != "")
@@ -625,7 +636,7 @@ namespace MedicalInsurance.Forms
             
             DataTable dt = (DataTable)dgvClearingData.DataSource;
             // 异地清算记录按异地撤销
-            bool othPlc = dt.Rows[dgvClearingData.CurrentRow.Index]["OthPlcFlag"].ToString() == "1";
+            bool othPlc = dt.Rows[currentTableRowIndex(dgvClearingData)]["OthPlcFlag"].ToString() == "1";
             if ((othPlc ? CancleOthPlcClearing_Single(out outParam) : CancleClearing_Single(out outParam)) != 0)
             {
                 MessageBox.Show("撤销清算失败：" + outParam);

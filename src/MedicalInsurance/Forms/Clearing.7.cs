@@ -154,10 +154,11 @@ namespace MedicalInsurance.Forms
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
                 dgvOthCheck.CurrentCell = dgvOthCheck.Rows[i].Cells[0];
+                int index = currentTableRowIndex(dgvOthCheck);
                 if (OthPlcCheck_Single(out msg) != 0)
                 {
                     string strMsg = "【当前人员】：";
-                    string msgPatName = strMsg + dataTable.Rows[i]["PatientName"].ToString() + "，结算编号：" + dataTable.Rows[i]["SettlementID"].ToString() + "，清算类别：" + dataTable.Rows[i]["ClearingType"].ToString() + "，就诊类别(1门诊2住院)：" + dataTable.Rows[i]["admType"].ToString();
+                    string msgPatName = strMsg + dataTable.Rows[index]["PatientName"].ToString() + "，结算编号：" + dataTable.Rows[index]["SettlementID"].ToString() + "，清算类别：" + dataTable.Rows[index]["ClearingType"].ToString() + "，就诊类别(1门诊2住院)：" + dataTable.Rows[index]["admType"].ToString();
                     rtbOthCheckResultRecord.AppendText(msgPatName + ";对账失败：" + msg + "\r\n");
                     failQuantity++;
                 }
@@ -214,7 +215,8 @@ namespace MedicalInsurance.Forms
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
                 dgvSettlSummary.CurrentCell = dgvSettlSummary.Rows[i].Cells[0];
-                string rowDesc = "第" + (i + 1) + "行，险种：" + dataTable.Rows[i]["insutype"].ToString() + "，清算类别：" + dataTable.Rows[i]["clr_type"].ToString() + "，清算机构：" + dataTable.Rows[i]["setl_optins"].ToString();
+                int index = currentTableRowIndex(dgvSettlSummary);
+                string rowDesc = "第" + (i + 1) + "行，险种：" + dataTable.Rows[index]["insutype"].ToString() + "，清算类别：" + dataTable.Rows[index]["clr_type"].ToString() + "，清算机构：" + dataTable.Rows[index]["setl_optins"].ToString();
                 if (Check_Single(out msg) != 0)
                 {
                     rtbCheckLog.AppendText(rowDesc + "；对总账失败：" + msg + "\r\n");
@@ -241,10 +243,11 @@ namespace MedicalInsurance.Forms
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
                 dgvClearingSum.CurrentCell = dgvClearingSum.Rows[i].Cells[0];
+                int index = currentTableRowIndex(dgvClearingSum);
                 int flag = (Common.GlobalVariables.interfaceDr == 1 && cbOtherPlaceFlag.SelectedIndex == 1) ? OthPlcClearing_Single(out msg) : Clearing_Single(out msg);
                 if (flag != 0)
                 {
-                    failMsg += "清算类别：" + dataTable.Rows[i]["clr_type"].ToString() + "，清算方式：" + dataTable.Rows[i]["clr_way"].ToString() + "；清算失败：" + msg + "\r\n";
+                    failMsg += "清算类别：" + dataTable.Rows[index]["clr_type"].ToString() + "，清算方式：" + dataTable.Rows[index]["clr_way"].ToString() + "；清算失败：" + msg + "\r\n";
                     failQuantity++;
                 }
             }

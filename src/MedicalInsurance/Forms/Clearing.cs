@@ -220,12 +220,12 @@ public partial class Clearing : Form
 
                 if (this.cbxInsuType.Text != "")
                 {
-                    sql = sql + " and insutype ='" + this.cbxInsuType.SelectedValue + "'";
+                    sql = sql + " and InsuranceType ='" + this.cbxInsuType.SelectedValue + "'";
                 }
 
                 if (this.cbxClrType.Text != "")
                 {
-                    sql = sql + " and clr_type ='" + this.cbxClrType.SelectedValue + "'";
+                    sql = sql + " and ClearingType ='" + this.cbxClrType.SelectedValue + "'";
                 }
 
             if (this.tbSettlOption.Text != "")
@@ -248,7 +248,8 @@ public partial class Clearing : Form
                 sql += " and (insuplc_admdvs='519900' or insuplc_admdvs='510000')";
             }
 
-            groupSQL = groupSQL.Remove(groupSQL.Length - 1, 1);
+            // Without a grouping option there is no Group By.
+            groupSQL = groupSQL.EndsWith(",") ? groupSQL.Remove(groupSQL.Length - 1, 1) : "";
             sql += groupSQL;
 
             JObject json = new JObject();

@@ -122,7 +122,6 @@ namespace MedicalInsurance.Helper
                 request.ContentLength = reqData.Length;
                 request.ContentType = "application/json";
                 request.Headers.Add("Authorization", GlobalVariables.hisAuthorization);
-                request.Headers.Add("Authorization", GlobalVariables.hisAuthorization);
                 request.MaximumAutomaticRedirections = 1;
                 request.AllowAutoRedirect = true;
                 Stream reqStream = request.GetRequestStream();
@@ -207,6 +206,7 @@ namespace MedicalInsurance.Helper
             string errMsg = string.Empty;
             int errCode = 0;
             string res = "";
+            FileStream fs = null;
             try
             {
                 JObject inparamObj = JObject.Parse(data);
@@ -220,7 +220,7 @@ namespace MedicalInsurance.Helper
                 {
                     File.Delete(dir);
                 }
-                FileStream fs = new FileStream(dir, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
+                fs = new FileStream(dir, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
 
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(GlobalVariables.centerURL);
                 request.Method = "POST";
@@ -276,6 +276,8 @@ namespace MedicalInsurance.Helper
             }
             catch (Exception ex)
             {
+                if (fs != null)
+                    fs.Close();
                 errCode = -100;
                 errMsg = ex.Message;
                 dynamic joRtn = new JObject();
@@ -320,7 +322,10 @@ namespace MedicalInsurance.Helper
                 catch (WebException w)
                 {
                     resp = w.Response as HttpWebResponse;
-                    return JsonHelper.getIrisExceptionJson(-99, "centerServeiceInvok中获得响应流异常", w.Message);
+                    if (resp != null)
+                        resp.Close();
+                    resultJson = JsonHelper.getIrisExceptionJson(-99, "centerServeiceInvok中获得响应流异常", w.Message);
+                    return resultJson;
                 }
 
                 Stream stream = resp.GetResponseStream();
@@ -345,7 +350,7 @@ namespace MedicalInsurance.Helper
             finally
             {
                 GlobalVariables.writeLog("centerServeiceInvok(" + GlobalVariables.centerURL + ")", data, resultJson.ToString());
-                saveCenterTradeLogToDB(data, response);
+                saveCenterTradeLogToDB(data, resultJson.ToString());
             }
         }
 
@@ -376,8 +381,8 @@ namespace MedicalInsurance.Helper
             }
             catch (Exception ex)
             {
-                outObj.Add("infcode", -1);
-                outObj.Add("err_msg", ex.Message);
+                outObj["infcode"] = -1;
+                outObj["err_msg"] = ex.Message;
                 return outObj;
             }
 
