@@ -99,6 +99,7 @@ namespace InsuInvokeDemo
             {
                 MessageBox.Show("111");
             }
+            si.Dispose();
         }
 
         private void btPatInfo_ex_Click(object sender, EventArgs e)
@@ -144,6 +145,7 @@ namespace InsuInvokeDemo
                 MessageBox.Show(totalNumber.ToString());
                 MessageBox.Show(name);
             }
+            si.Dispose();
         }
 
         private void uiButton28_Click(object sender, EventArgs e)
@@ -270,9 +272,9 @@ namespace InsuInvokeDemo
             // The combo box must already be bound to a DataTable with "Code" and "Name" columns
             // when the form is created, because it is read before the dialog is shown.
             DataTable dt = (DataTable)(fm.dblkcbxInsuranceType.DataSource);
-            // If no code matches, row stays 0 and the combo text is not changed, so the first
-            // row's code is used after OK. The loop does not stop at a match, so with duplicate
-            // codes the last one wins.
+            // If no code matches, row stays 0 and the combo text is not changed; after OK the
+            // dialog's own choice is taken. The loop does not stop at a match, so with duplicate
+            // codes the last one is preselected.
             int row = 0;
             for (int x = 0; x < dt.Rows.Count; x++)
             {
@@ -287,9 +289,10 @@ namespace InsuInvokeDemo
             fm.DtDiagnose = (DataTable)js["diseinfo"].ToObject(typeof(DataTable));
             if (fm.ShowDialog() == DialogResult.OK)
             {
-                fm.insuType = dt.Rows[row]["Code"].ToString();
+                fm.insuType = Convert.ToString(fm.dblkcbxInsuranceType.SelectedValue);
                 MessageBox.Show(fm.insuType);
             }
+            fm.Dispose();
         }
 
         private void uiButton8_Click(object sender, EventArgs e)

@@ -49,8 +49,8 @@ namespace InsuInvokeDemo
             // 登记信息回显
             OutpatientRegistration reg = new OutpatientRegistration();
             DataTable dt = (DataTable)reg.dblkcbxInsuranceType.DataSource;
-            // Stays 0 when no row matches, so the first row's code is used after OK. If codes
-            // repeat, the last matching row wins.
+            // This only preselects the returned type, the last matching row if codes repeat;
+            // after OK the type chosen in the dialog is taken.
             int index=0;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -81,11 +81,11 @@ namespace InsuInvokeDemo
 
             if (reg.ShowDialog() == DialogResult.OK)
             {
-                // Guards an empty insurance-type table, where index 0 is not a valid row.
-                if (index < insuTypeTable.Rows.Count)
-                    reg.insuType = insuTypeTable.Rows[index]["Code"].ToString();
+                // The insurance type the user left chosen in the dialog.
+                reg.insuType = Convert.ToString(reg.dblkcbxInsuranceType.SelectedValue);
                 MessageBox.Show(reg.insuType);
             }
+            reg.Dispose();
 
 
 
@@ -124,6 +124,7 @@ namespace InsuInvokeDemo
             {
 
             }
+            s.Dispose();
         }
 
         private void uiButton30_Click(object sender, EventArgs e)
@@ -134,6 +135,7 @@ namespace InsuInvokeDemo
             {
 
             }
+            h.Dispose();
         }
 
         private void uiButton31_Click(object sender, EventArgs e)
@@ -143,6 +145,7 @@ namespace InsuInvokeDemo
             {
 
             }
+            c.Dispose();
         }
 
         private void uiButton38_Click(object sender, EventArgs e)
@@ -176,12 +179,16 @@ namespace InsuInvokeDemo
                 // not to this path.
                 System.IO.File.Delete(XMLPath);
             }
+            // ExtractToDirectory does not overwrite, so the files of an earlier extraction are
+            // removed first.
+            if (System.IO.Directory.Exists(OUTPath))
+            {
+                System.IO.Directory.Delete(OUTPath, true);
+            }
             if (!System.IO.Directory.Exists(OUTPath))
             {
                 System.IO.Directory.CreateDirectory(OUTPath);
             }
-            // ExtractToDirectory does not overwrite, so extracting the same archive again into the
-            // existing folder throws IOException once an entry's file is already there.
             ZipFile.ExtractToDirectory(ZIPPath, OUTPath);//解压文件
         }
 

@@ -87,6 +87,7 @@ namespace MedicalInsurance.Tests
 
         [Theory]
         [InlineData("btReadCardExample_Shell", "btReadCard_shell", "rtbOutparam_shell", "GetPatientInfo", "Z1")]
+        [InlineData("uiButton28", "uiButton27", "rtbOutparam_shell_outpat", "GetPatientInfo", "M1")]
         [InlineData("uiButton24", "uiButton23", "rtbOutparam_shell_outpat", "Register", "Z2")]
         public void ShellCallsAnswerForTheirEntryAndBusinessType(string sample, string send, string outBox, string entry, string businessType)
         {
@@ -154,6 +155,7 @@ namespace MedicalInsurance.Tests
                 Assert.Equal("职工基本医疗保险", insuType);
                 Assert.Equal(1, diagnoses);
                 Assert.Equal(new[] { "310" }, shown);
+                Assert.Equal(new[] { "390" }, Ui.Click(form, "uiButton7", ChooseInsuranceType390));
             }
         }
 
@@ -178,7 +180,16 @@ namespace MedicalInsurance.Tests
                 Assert.Equal("普通住院", medType);
                 Assert.False(medTypeEnabled);
                 Assert.Equal(new[] { "310" }, shown);
+                Assert.Equal(new[] { "390" }, Ui.Click(form, "uiButton35", ChooseInsuranceType390));
             }
+        }
+
+        /// <summary>In the registration dialog, the user picks 390 instead of the preselected type and presses OK.</summary>
+        private static void ChooseInsuranceType390(Form dialog)
+        {
+            OutpatientRegistration registration = (OutpatientRegistration)dialog;
+            registration.dblkcbxInsuranceType.SelectedValue = "390";
+            Ui.Get<Button>(registration, "btnOK").PerformClick();
         }
 
         [Fact]
@@ -226,6 +237,7 @@ namespace MedicalInsurance.Tests
             using (Form1 form = Start())
             {
                 Ui.Get<UIRichTextBox>(form, "rtbFormInparam").Text = zip;
+                Ui.Click(form, "uiButton39");
                 Ui.Click(form, "uiButton39");
             }
             Assert.Equal("1\t2", File.ReadAllText(Path.Combine(target, "FSI0001.txt")));
