@@ -16,11 +16,11 @@ namespace MedicalInsurance.Tests
 {
     /// <summary>Form1's jobs, from the program's start, against the server stand-in.</summary>
     [Collection("server")]
-    public class Form1JobTests
+    public class Form1Tests
     {
         private readonly InsuServerFixture server;
 
-        public Form1JobTests(InsuServerFixture server)
+        public Form1Tests(InsuServerFixture server)
         {
             this.server = server;
         }

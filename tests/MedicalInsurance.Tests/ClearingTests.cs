@@ -16,11 +16,11 @@ namespace MedicalInsurance.Tests
 {
     /// <summary>Clearing's jobs, opened after the program's start, on settlements each test puts in its own month.</summary>
     [Collection("server")]
-    public class ClearingJobTests
+    public class ClearingTests
     {
         private readonly InsuServerFixture server;
 
-        public ClearingJobTests(InsuServerFixture server)
+        public ClearingTests(InsuServerFixture server)
         {
             this.server = server;
         }
