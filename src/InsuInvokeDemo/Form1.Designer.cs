@@ -23,22 +23,22 @@ namespace InsuInvokeDemo
             this.btReadCard_shell = new Sunny.UI.UIButton();
             this.btInit_example = new Sunny.UI.UIButton();
             this.btInit_shell = new Sunny.UI.UIButton();
-            this.uiButton6 = new Sunny.UI.UIButton();
-            this.uiButton5 = new Sunny.UI.UIButton();
+            this.btnRegister_shell_ex = new Sunny.UI.UIButton();
+            this.btnRegister_shell = new Sunny.UI.UIButton();
             this.btnUpload_shell_ex = new Sunny.UI.UIButton();
             this.btnUpload_shell = new Sunny.UI.UIButton();
-            this.btnCancleUploadFee_shell_ex = new Sunny.UI.UIButton();
-            this.btnCancleUploadFee_shell = new Sunny.UI.UIButton();
-            this.btnPreSettelment_shell_ex = new Sunny.UI.UIButton();
-            this.btnPreSettelment_shell = new Sunny.UI.UIButton();
-            this.btnSettelment_shell_ex = new Sunny.UI.UIButton();
-            this.btnSettelment_shell = new Sunny.UI.UIButton();
-            this.btnCanelSettelment_shell_ex = new Sunny.UI.UIButton();
-            this.btnCancleSettelment = new Sunny.UI.UIButton();
+            this.btnCancelUploadFee_shell_ex = new Sunny.UI.UIButton();
+            this.btnCancelUploadFee_shell = new Sunny.UI.UIButton();
+            this.btnPreSettlement_shell_ex = new Sunny.UI.UIButton();
+            this.btnPreSettlement_shell = new Sunny.UI.UIButton();
+            this.btnSettlement_shell_ex = new Sunny.UI.UIButton();
+            this.btnSettlement_shell = new Sunny.UI.UIButton();
+            this.btnCancelSettlement_shell_ex = new Sunny.UI.UIButton();
+            this.btnCancelSettlement_shell = new Sunny.UI.UIButton();
             this.btnDischargeRegister_shell_ex = new Sunny.UI.UIButton();
             this.btnDischargeRegister_shell = new Sunny.UI.UIButton();
-            this.btnCancleDischargeRegister_shell_ex = new Sunny.UI.UIButton();
-            this.btnCancleDischargeRegister_she = new Sunny.UI.UIButton();
+            this.btnCancelDischargeRegister_shell_ex = new Sunny.UI.UIButton();
+            this.btnCancelDischargeRegister_shell = new Sunny.UI.UIButton();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.uiPanel2 = new Sunny.UI.UIPanel();
             this.uiSplitContainer2 = new Sunny.UI.UISplitContainer();
@@ -51,12 +51,12 @@ namespace InsuInvokeDemo
             this.btReadCard_Business = new Sunny.UI.UIButton();
             this.uiButton1 = new Sunny.UI.UIButton();
             this.uiButton2 = new Sunny.UI.UIButton();
-            this.uiButton3 = new Sunny.UI.UIButton();
-            this.uiButton4 = new Sunny.UI.UIButton();
-            this.uiButton33 = new Sunny.UI.UIButton();
-            this.uiButton34 = new Sunny.UI.UIButton();
-            this.uiButton40 = new Sunny.UI.UIButton();
-            this.uiButton41 = new Sunny.UI.UIButton();
+            this.btCancelRegisterExample_Business = new Sunny.UI.UIButton();
+            this.btRegister_Business = new Sunny.UI.UIButton();
+            this.btTradeLogExample_Business = new Sunny.UI.UIButton();
+            this.btTradeLog_Business = new Sunny.UI.UIButton();
+            this.btDirectConnectExample_Business = new Sunny.UI.UIButton();
+            this.btDirectConnect_Business = new Sunny.UI.UIButton();
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.uiPanel4 = new Sunny.UI.UIPanel();
@@ -66,19 +66,19 @@ namespace InsuInvokeDemo
             this.uiGroupBox4 = new Sunny.UI.UIGroupBox();
             this.rtbFormOutparam = new Sunny.UI.UIRichTextBox();
             this.uiPanel3 = new Sunny.UI.UIPanel();
-            this.uiButton8 = new Sunny.UI.UIButton();
-            this.uiButton7 = new Sunny.UI.UIButton();
+            this.btOutpatRegForm_ex = new Sunny.UI.UIButton();
+            this.btnOutpatRegFormShow = new Sunny.UI.UIButton();
             this.btSetlForm_ex = new Sunny.UI.UIButton();
             this.btnSetlFormShow = new Sunny.UI.UIButton();
             this.btPatInfo_ex = new Sunny.UI.UIButton();
             this.btnPatInfoShow = new Sunny.UI.UIButton();
-            this.uiButton36 = new Sunny.UI.UIButton();
-            this.uiButton35 = new Sunny.UI.UIButton();
-            this.uiButton38 = new Sunny.UI.UIButton();
-            this.uiButton37 = new Sunny.UI.UIButton();
-            this.uiButton30 = new Sunny.UI.UIButton();
-            this.uiButton31 = new Sunny.UI.UIButton();
-            this.uiButton39 = new Sunny.UI.UIButton();
+            this.btRegInfo_ex = new Sunny.UI.UIButton();
+            this.btnRegInfoShow = new Sunny.UI.UIButton();
+            this.btSetlChecklist_ex = new Sunny.UI.UIButton();
+            this.btnSetlChecklistShow = new Sunny.UI.UIButton();
+            this.btnHandleExceptionShow = new Sunny.UI.UIButton();
+            this.btnClearingShow = new Sunny.UI.UIButton();
+            this.btnUnzip = new Sunny.UI.UIButton();
             this.uiButton29 = new Sunny.UI.UIButton();
             this.uiButton32 = new Sunny.UI.UIButton();
             this.tabPage5 = new System.Windows.Forms.TabPage();
@@ -89,16 +89,16 @@ namespace InsuInvokeDemo
             this.uiGroupBox6 = new Sunny.UI.UIGroupBox();
             this.rtbOutparam_shell_outpat = new Sunny.UI.UIRichTextBox();
             this.uiPanel5 = new Sunny.UI.UIPanel();
-            this.uiButton28 = new Sunny.UI.UIButton();
-            this.uiButton27 = new Sunny.UI.UIButton();
-            this.uiButton24 = new Sunny.UI.UIButton();
-            this.uiButton23 = new Sunny.UI.UIButton();
-            this.uiButton26 = new Sunny.UI.UIButton();
-            this.uiButton25 = new Sunny.UI.UIButton();
-            this.uiButton20 = new Sunny.UI.UIButton();
-            this.uiButton19 = new Sunny.UI.UIButton();
-            this.uiButton16 = new Sunny.UI.UIButton();
-            this.uiButton15 = new Sunny.UI.UIButton();
+            this.btnReadCard_shell_outpat_ex = new Sunny.UI.UIButton();
+            this.btnReadCard_shell_outpat = new Sunny.UI.UIButton();
+            this.btnRegister_shell_outpat_ex = new Sunny.UI.UIButton();
+            this.btnRegister_shell_outpat = new Sunny.UI.UIButton();
+            this.btnCancelRegister_shell_outpat_ex = new Sunny.UI.UIButton();
+            this.btnCancelRegister_shell_outpat = new Sunny.UI.UIButton();
+            this.btnCancelUploadFee_shell_outpat_ex = new Sunny.UI.UIButton();
+            this.btnCancelUploadFee_shell_outpat = new Sunny.UI.UIButton();
+            this.btnCancelSettlement_shell_outpat_ex = new Sunny.UI.UIButton();
+            this.btnCancelSettlement_shell_outpat = new Sunny.UI.UIButton();
             this.uiButton10 = new Sunny.UI.UIButton();
             this.uiButton9 = new Sunny.UI.UIButton();
             this.uiButton12 = new Sunny.UI.UIButton();
@@ -245,22 +245,22 @@ namespace InsuInvokeDemo
             this.plBottom_shell.Controls.Add(this.btReadCard_shell);
             this.plBottom_shell.Controls.Add(this.btInit_example);
             this.plBottom_shell.Controls.Add(this.btInit_shell);
-            this.plBottom_shell.Controls.Add(this.uiButton6);
-            this.plBottom_shell.Controls.Add(this.uiButton5);
+            this.plBottom_shell.Controls.Add(this.btnRegister_shell_ex);
+            this.plBottom_shell.Controls.Add(this.btnRegister_shell);
             this.plBottom_shell.Controls.Add(this.btnUpload_shell_ex);
             this.plBottom_shell.Controls.Add(this.btnUpload_shell);
-            this.plBottom_shell.Controls.Add(this.btnCancleUploadFee_shell_ex);
-            this.plBottom_shell.Controls.Add(this.btnCancleUploadFee_shell);
-            this.plBottom_shell.Controls.Add(this.btnPreSettelment_shell_ex);
-            this.plBottom_shell.Controls.Add(this.btnPreSettelment_shell);
-            this.plBottom_shell.Controls.Add(this.btnSettelment_shell_ex);
-            this.plBottom_shell.Controls.Add(this.btnSettelment_shell);
-            this.plBottom_shell.Controls.Add(this.btnCanelSettelment_shell_ex);
-            this.plBottom_shell.Controls.Add(this.btnCancleSettelment);
+            this.plBottom_shell.Controls.Add(this.btnCancelUploadFee_shell_ex);
+            this.plBottom_shell.Controls.Add(this.btnCancelUploadFee_shell);
+            this.plBottom_shell.Controls.Add(this.btnPreSettlement_shell_ex);
+            this.plBottom_shell.Controls.Add(this.btnPreSettlement_shell);
+            this.plBottom_shell.Controls.Add(this.btnSettlement_shell_ex);
+            this.plBottom_shell.Controls.Add(this.btnSettlement_shell);
+            this.plBottom_shell.Controls.Add(this.btnCancelSettlement_shell_ex);
+            this.plBottom_shell.Controls.Add(this.btnCancelSettlement_shell);
             this.plBottom_shell.Controls.Add(this.btnDischargeRegister_shell_ex);
             this.plBottom_shell.Controls.Add(this.btnDischargeRegister_shell);
-            this.plBottom_shell.Controls.Add(this.btnCancleDischargeRegister_shell_ex);
-            this.plBottom_shell.Controls.Add(this.btnCancleDischargeRegister_she);
+            this.plBottom_shell.Controls.Add(this.btnCancelDischargeRegister_shell_ex);
+            this.plBottom_shell.Controls.Add(this.btnCancelDischargeRegister_shell);
             this.plBottom_shell.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.plBottom_shell.Location = new System.Drawing.Point(0, 644);
             this.plBottom_shell.Name = "plBottom_shell";
@@ -303,23 +303,23 @@ namespace InsuInvokeDemo
             this.btInit_shell.Text = "初始化";
             this.btInit_shell.Click += new System.EventHandler(this.btInit_shell_Click);
             // 
-            // uiButton6
+            // btnRegister_shell_ex
             // 
-            this.uiButton6.Location = new System.Drawing.Point(510, 15);
-            this.uiButton6.Name = "uiButton6";
-            this.uiButton6.Size = new System.Drawing.Size(115, 45);
-            this.uiButton6.TabIndex = 4;
-            this.uiButton6.Text = "生成登记示例";
-            this.uiButton6.Click += new System.EventHandler(this.uiButton6_Click);
+            this.btnRegister_shell_ex.Location = new System.Drawing.Point(510, 15);
+            this.btnRegister_shell_ex.Name = "btnRegister_shell_ex";
+            this.btnRegister_shell_ex.Size = new System.Drawing.Size(115, 45);
+            this.btnRegister_shell_ex.TabIndex = 4;
+            this.btnRegister_shell_ex.Text = "生成登记示例";
+            this.btnRegister_shell_ex.Click += new System.EventHandler(this.btnRegister_shell_ex_Click);
             // 
-            // uiButton5
+            // btnRegister_shell
             // 
-            this.uiButton5.Location = new System.Drawing.Point(630, 15);
-            this.uiButton5.Name = "uiButton5";
-            this.uiButton5.Size = new System.Drawing.Size(115, 45);
-            this.uiButton5.TabIndex = 5;
-            this.uiButton5.Text = "登记";
-            this.uiButton5.Click += new System.EventHandler(this.uiButton5_Click);
+            this.btnRegister_shell.Location = new System.Drawing.Point(630, 15);
+            this.btnRegister_shell.Name = "btnRegister_shell";
+            this.btnRegister_shell.Size = new System.Drawing.Size(115, 45);
+            this.btnRegister_shell.TabIndex = 5;
+            this.btnRegister_shell.Text = "登记";
+            this.btnRegister_shell.Click += new System.EventHandler(this.btnRegister_shell_Click);
             // 
             // btnUpload_shell_ex
             // 
@@ -339,77 +339,77 @@ namespace InsuInvokeDemo
             this.btnUpload_shell.Text = "费用上传";
             this.btnUpload_shell.Click += new System.EventHandler(this.btnUpload_shell_Click);
             // 
-            // btnCancleUploadFee_shell_ex
+            // btnCancelUploadFee_shell_ex
             // 
-            this.btnCancleUploadFee_shell_ex.Location = new System.Drawing.Point(1010, 15);
-            this.btnCancleUploadFee_shell_ex.Name = "btnCancleUploadFee_shell_ex";
-            this.btnCancleUploadFee_shell_ex.Size = new System.Drawing.Size(115, 45);
-            this.btnCancleUploadFee_shell_ex.TabIndex = 8;
-            this.btnCancleUploadFee_shell_ex.Text = "取消费用上传示例";
-            this.btnCancleUploadFee_shell_ex.Click += new System.EventHandler(this.btnCancleUploadFee_shell_ex_Click);
+            this.btnCancelUploadFee_shell_ex.Location = new System.Drawing.Point(1010, 15);
+            this.btnCancelUploadFee_shell_ex.Name = "btnCancelUploadFee_shell_ex";
+            this.btnCancelUploadFee_shell_ex.Size = new System.Drawing.Size(115, 45);
+            this.btnCancelUploadFee_shell_ex.TabIndex = 8;
+            this.btnCancelUploadFee_shell_ex.Text = "取消费用上传示例";
+            this.btnCancelUploadFee_shell_ex.Click += new System.EventHandler(this.btnCancelUploadFee_shell_ex_Click);
             // 
-            // btnCancleUploadFee_shell
+            // btnCancelUploadFee_shell
             // 
-            this.btnCancleUploadFee_shell.Location = new System.Drawing.Point(1130, 15);
-            this.btnCancleUploadFee_shell.Name = "btnCancleUploadFee_shell";
-            this.btnCancleUploadFee_shell.Size = new System.Drawing.Size(115, 45);
-            this.btnCancleUploadFee_shell.TabIndex = 9;
-            this.btnCancleUploadFee_shell.Text = "取消费用上传";
-            this.btnCancleUploadFee_shell.Click += new System.EventHandler(this.btnCancleUploadFee_shell_Click);
+            this.btnCancelUploadFee_shell.Location = new System.Drawing.Point(1130, 15);
+            this.btnCancelUploadFee_shell.Name = "btnCancelUploadFee_shell";
+            this.btnCancelUploadFee_shell.Size = new System.Drawing.Size(115, 45);
+            this.btnCancelUploadFee_shell.TabIndex = 9;
+            this.btnCancelUploadFee_shell.Text = "取消费用上传";
+            this.btnCancelUploadFee_shell.Click += new System.EventHandler(this.btnCancelUploadFee_shell_Click);
             // 
-            // btnPreSettelment_shell_ex
+            // btnPreSettlement_shell_ex
             // 
-            this.btnPreSettelment_shell_ex.Location = new System.Drawing.Point(10, 70);
-            this.btnPreSettelment_shell_ex.Name = "btnPreSettelment_shell_ex";
-            this.btnPreSettelment_shell_ex.Size = new System.Drawing.Size(115, 45);
-            this.btnPreSettelment_shell_ex.TabIndex = 10;
-            this.btnPreSettelment_shell_ex.Text = "预结算示例";
-            this.btnPreSettelment_shell_ex.Click += new System.EventHandler(this.btnPreSettelment_shell_ex_Click);
+            this.btnPreSettlement_shell_ex.Location = new System.Drawing.Point(10, 70);
+            this.btnPreSettlement_shell_ex.Name = "btnPreSettlement_shell_ex";
+            this.btnPreSettlement_shell_ex.Size = new System.Drawing.Size(115, 45);
+            this.btnPreSettlement_shell_ex.TabIndex = 10;
+            this.btnPreSettlement_shell_ex.Text = "预结算示例";
+            this.btnPreSettlement_shell_ex.Click += new System.EventHandler(this.btnPreSettlement_shell_ex_Click);
             // 
-            // btnPreSettelment_shell
+            // btnPreSettlement_shell
             // 
-            this.btnPreSettelment_shell.Location = new System.Drawing.Point(130, 70);
-            this.btnPreSettelment_shell.Name = "btnPreSettelment_shell";
-            this.btnPreSettelment_shell.Size = new System.Drawing.Size(115, 45);
-            this.btnPreSettelment_shell.TabIndex = 11;
-            this.btnPreSettelment_shell.Text = "预结算";
-            this.btnPreSettelment_shell.Click += new System.EventHandler(this.btnPreSettelment_shell_Click);
+            this.btnPreSettlement_shell.Location = new System.Drawing.Point(130, 70);
+            this.btnPreSettlement_shell.Name = "btnPreSettlement_shell";
+            this.btnPreSettlement_shell.Size = new System.Drawing.Size(115, 45);
+            this.btnPreSettlement_shell.TabIndex = 11;
+            this.btnPreSettlement_shell.Text = "预结算";
+            this.btnPreSettlement_shell.Click += new System.EventHandler(this.btnPreSettlement_shell_Click);
             // 
-            // btnSettelment_shell_ex
+            // btnSettlement_shell_ex
             // 
-            this.btnSettelment_shell_ex.Location = new System.Drawing.Point(260, 70);
-            this.btnSettelment_shell_ex.Name = "btnSettelment_shell_ex";
-            this.btnSettelment_shell_ex.Size = new System.Drawing.Size(115, 45);
-            this.btnSettelment_shell_ex.TabIndex = 12;
-            this.btnSettelment_shell_ex.Text = "结算示例";
-            this.btnSettelment_shell_ex.Click += new System.EventHandler(this.btnSettelment_shell_ex_Click);
+            this.btnSettlement_shell_ex.Location = new System.Drawing.Point(260, 70);
+            this.btnSettlement_shell_ex.Name = "btnSettlement_shell_ex";
+            this.btnSettlement_shell_ex.Size = new System.Drawing.Size(115, 45);
+            this.btnSettlement_shell_ex.TabIndex = 12;
+            this.btnSettlement_shell_ex.Text = "结算示例";
+            this.btnSettlement_shell_ex.Click += new System.EventHandler(this.btnSettlement_shell_ex_Click);
             // 
-            // btnSettelment_shell
+            // btnSettlement_shell
             // 
-            this.btnSettelment_shell.Location = new System.Drawing.Point(380, 70);
-            this.btnSettelment_shell.Name = "btnSettelment_shell";
-            this.btnSettelment_shell.Size = new System.Drawing.Size(115, 45);
-            this.btnSettelment_shell.TabIndex = 13;
-            this.btnSettelment_shell.Text = "结算";
-            this.btnSettelment_shell.Click += new System.EventHandler(this.btnSettelment_shell_Click);
+            this.btnSettlement_shell.Location = new System.Drawing.Point(380, 70);
+            this.btnSettlement_shell.Name = "btnSettlement_shell";
+            this.btnSettlement_shell.Size = new System.Drawing.Size(115, 45);
+            this.btnSettlement_shell.TabIndex = 13;
+            this.btnSettlement_shell.Text = "结算";
+            this.btnSettlement_shell.Click += new System.EventHandler(this.btnSettlement_shell_Click);
             // 
-            // btnCanelSettelment_shell_ex
+            // btnCancelSettlement_shell_ex
             // 
-            this.btnCanelSettelment_shell_ex.Location = new System.Drawing.Point(510, 70);
-            this.btnCanelSettelment_shell_ex.Name = "btnCanelSettelment_shell_ex";
-            this.btnCanelSettelment_shell_ex.Size = new System.Drawing.Size(115, 45);
-            this.btnCanelSettelment_shell_ex.TabIndex = 14;
-            this.btnCanelSettelment_shell_ex.Text = "取消结算示例";
-            this.btnCanelSettelment_shell_ex.Click += new System.EventHandler(this.btnCanelSettelment_shell_ex_Click);
+            this.btnCancelSettlement_shell_ex.Location = new System.Drawing.Point(510, 70);
+            this.btnCancelSettlement_shell_ex.Name = "btnCancelSettlement_shell_ex";
+            this.btnCancelSettlement_shell_ex.Size = new System.Drawing.Size(115, 45);
+            this.btnCancelSettlement_shell_ex.TabIndex = 14;
+            this.btnCancelSettlement_shell_ex.Text = "取消结算示例";
+            this.btnCancelSettlement_shell_ex.Click += new System.EventHandler(this.btnCancelSettlement_shell_ex_Click);
             // 
-            // btnCancleSettelment
+            // btnCancelSettlement_shell
             // 
-            this.btnCancleSettelment.Location = new System.Drawing.Point(630, 70);
-            this.btnCancleSettelment.Name = "btnCancleSettelment";
-            this.btnCancleSettelment.Size = new System.Drawing.Size(115, 45);
-            this.btnCancleSettelment.TabIndex = 15;
-            this.btnCancleSettelment.Text = "取消结算";
-            this.btnCancleSettelment.Click += new System.EventHandler(this.btnCancleSettelment_Click);
+            this.btnCancelSettlement_shell.Location = new System.Drawing.Point(630, 70);
+            this.btnCancelSettlement_shell.Name = "btnCancelSettlement_shell";
+            this.btnCancelSettlement_shell.Size = new System.Drawing.Size(115, 45);
+            this.btnCancelSettlement_shell.TabIndex = 15;
+            this.btnCancelSettlement_shell.Text = "取消结算";
+            this.btnCancelSettlement_shell.Click += new System.EventHandler(this.btnCancelSettlement_shell_Click);
             // 
             // btnDischargeRegister_shell_ex
             // 
@@ -429,23 +429,23 @@ namespace InsuInvokeDemo
             this.btnDischargeRegister_shell.Text = "出院登记";
             this.btnDischargeRegister_shell.Click += new System.EventHandler(this.btnDischargeRegister_shell_Click);
             // 
-            // btnCancleDischargeRegister_shell_ex
+            // btnCancelDischargeRegister_shell_ex
             // 
-            this.btnCancleDischargeRegister_shell_ex.Location = new System.Drawing.Point(1010, 70);
-            this.btnCancleDischargeRegister_shell_ex.Name = "btnCancleDischargeRegister_shell_ex";
-            this.btnCancleDischargeRegister_shell_ex.Size = new System.Drawing.Size(115, 45);
-            this.btnCancleDischargeRegister_shell_ex.TabIndex = 18;
-            this.btnCancleDischargeRegister_shell_ex.Text = "取消出院登记示例";
-            this.btnCancleDischargeRegister_shell_ex.Click += new System.EventHandler(this.btnCancleDischargeRegister_shell_ex_Click);
+            this.btnCancelDischargeRegister_shell_ex.Location = new System.Drawing.Point(1010, 70);
+            this.btnCancelDischargeRegister_shell_ex.Name = "btnCancelDischargeRegister_shell_ex";
+            this.btnCancelDischargeRegister_shell_ex.Size = new System.Drawing.Size(115, 45);
+            this.btnCancelDischargeRegister_shell_ex.TabIndex = 18;
+            this.btnCancelDischargeRegister_shell_ex.Text = "取消出院登记示例";
+            this.btnCancelDischargeRegister_shell_ex.Click += new System.EventHandler(this.btnCancelDischargeRegister_shell_ex_Click);
             // 
-            // btnCancleDischargeRegister_she
+            // btnCancelDischargeRegister_shell
             // 
-            this.btnCancleDischargeRegister_she.Location = new System.Drawing.Point(1130, 70);
-            this.btnCancleDischargeRegister_she.Name = "btnCancleDischargeRegister_she";
-            this.btnCancleDischargeRegister_she.Size = new System.Drawing.Size(115, 45);
-            this.btnCancleDischargeRegister_she.TabIndex = 19;
-            this.btnCancleDischargeRegister_she.Text = "取消出院登记";
-            this.btnCancleDischargeRegister_she.Click += new System.EventHandler(this.btnCancleDischargeRegister_she_Click);
+            this.btnCancelDischargeRegister_shell.Location = new System.Drawing.Point(1130, 70);
+            this.btnCancelDischargeRegister_shell.Name = "btnCancelDischargeRegister_shell";
+            this.btnCancelDischargeRegister_shell.Size = new System.Drawing.Size(115, 45);
+            this.btnCancelDischargeRegister_shell.TabIndex = 19;
+            this.btnCancelDischargeRegister_shell.Text = "取消出院登记";
+            this.btnCancelDischargeRegister_shell.Click += new System.EventHandler(this.btnCancelDischargeRegister_shell_Click);
             // 
             // tabPage2
             // 
@@ -530,12 +530,12 @@ namespace InsuInvokeDemo
             this.uiPanel1.Controls.Add(this.btReadCard_Business);
             this.uiPanel1.Controls.Add(this.uiButton1);
             this.uiPanel1.Controls.Add(this.uiButton2);
-            this.uiPanel1.Controls.Add(this.uiButton3);
-            this.uiPanel1.Controls.Add(this.uiButton4);
-            this.uiPanel1.Controls.Add(this.uiButton33);
-            this.uiPanel1.Controls.Add(this.uiButton34);
-            this.uiPanel1.Controls.Add(this.uiButton40);
-            this.uiPanel1.Controls.Add(this.uiButton41);
+            this.uiPanel1.Controls.Add(this.btCancelRegisterExample_Business);
+            this.uiPanel1.Controls.Add(this.btRegister_Business);
+            this.uiPanel1.Controls.Add(this.btTradeLogExample_Business);
+            this.uiPanel1.Controls.Add(this.btTradeLog_Business);
+            this.uiPanel1.Controls.Add(this.btDirectConnectExample_Business);
+            this.uiPanel1.Controls.Add(this.btDirectConnect_Business);
             this.uiPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.uiPanel1.Location = new System.Drawing.Point(0, 644);
             this.uiPanel1.Name = "uiPanel1";
@@ -577,59 +577,59 @@ namespace InsuInvokeDemo
             this.uiButton2.Text = "uiButton2";
             this.uiButton2.Click += new System.EventHandler(this.uiButton2_Click);
             // 
-            // uiButton3
+            // btCancelRegisterExample_Business
             // 
-            this.uiButton3.Location = new System.Drawing.Point(510, 15);
-            this.uiButton3.Name = "uiButton3";
-            this.uiButton3.Size = new System.Drawing.Size(115, 45);
-            this.uiButton3.TabIndex = 4;
-            this.uiButton3.Text = "取消登记入参示例";
-            this.uiButton3.Click += new System.EventHandler(this.uiButton3_Click);
+            this.btCancelRegisterExample_Business.Location = new System.Drawing.Point(510, 15);
+            this.btCancelRegisterExample_Business.Name = "btCancelRegisterExample_Business";
+            this.btCancelRegisterExample_Business.Size = new System.Drawing.Size(115, 45);
+            this.btCancelRegisterExample_Business.TabIndex = 4;
+            this.btCancelRegisterExample_Business.Text = "取消登记入参示例";
+            this.btCancelRegisterExample_Business.Click += new System.EventHandler(this.btCancelRegisterExample_Business_Click);
             // 
-            // uiButton4
+            // btRegister_Business
             // 
-            this.uiButton4.Location = new System.Drawing.Point(630, 15);
-            this.uiButton4.Name = "uiButton4";
-            this.uiButton4.Size = new System.Drawing.Size(115, 45);
-            this.uiButton4.TabIndex = 5;
-            this.uiButton4.Text = "登记";
-            this.uiButton4.Click += new System.EventHandler(this.uiButton4_Click);
+            this.btRegister_Business.Location = new System.Drawing.Point(630, 15);
+            this.btRegister_Business.Name = "btRegister_Business";
+            this.btRegister_Business.Size = new System.Drawing.Size(115, 45);
+            this.btRegister_Business.TabIndex = 5;
+            this.btRegister_Business.Text = "登记";
+            this.btRegister_Business.Click += new System.EventHandler(this.btRegister_Business_Click);
             // 
-            // uiButton33
+            // btTradeLogExample_Business
             // 
-            this.uiButton33.Location = new System.Drawing.Point(760, 15);
-            this.uiButton33.Name = "uiButton33";
-            this.uiButton33.Size = new System.Drawing.Size(115, 45);
-            this.uiButton33.TabIndex = 6;
-            this.uiButton33.Text = "日志入参示例";
-            this.uiButton33.Click += new System.EventHandler(this.uiButton33_Click);
+            this.btTradeLogExample_Business.Location = new System.Drawing.Point(760, 15);
+            this.btTradeLogExample_Business.Name = "btTradeLogExample_Business";
+            this.btTradeLogExample_Business.Size = new System.Drawing.Size(115, 45);
+            this.btTradeLogExample_Business.TabIndex = 6;
+            this.btTradeLogExample_Business.Text = "日志入参示例";
+            this.btTradeLogExample_Business.Click += new System.EventHandler(this.btTradeLogExample_Business_Click);
             // 
-            // uiButton34
+            // btTradeLog_Business
             // 
-            this.uiButton34.Location = new System.Drawing.Point(880, 15);
-            this.uiButton34.Name = "uiButton34";
-            this.uiButton34.Size = new System.Drawing.Size(115, 45);
-            this.uiButton34.TabIndex = 7;
-            this.uiButton34.Text = "写入日志";
-            this.uiButton34.Click += new System.EventHandler(this.uiButton34_Click);
+            this.btTradeLog_Business.Location = new System.Drawing.Point(880, 15);
+            this.btTradeLog_Business.Name = "btTradeLog_Business";
+            this.btTradeLog_Business.Size = new System.Drawing.Size(115, 45);
+            this.btTradeLog_Business.TabIndex = 7;
+            this.btTradeLog_Business.Text = "写入日志";
+            this.btTradeLog_Business.Click += new System.EventHandler(this.btTradeLog_Business_Click);
             // 
-            // uiButton40
+            // btDirectConnectExample_Business
             // 
-            this.uiButton40.Location = new System.Drawing.Point(1010, 15);
-            this.uiButton40.Name = "uiButton40";
-            this.uiButton40.Size = new System.Drawing.Size(115, 45);
-            this.uiButton40.TabIndex = 8;
-            this.uiButton40.Text = "平台直连示例";
-            this.uiButton40.Click += new System.EventHandler(this.uiButton40_Click);
+            this.btDirectConnectExample_Business.Location = new System.Drawing.Point(1010, 15);
+            this.btDirectConnectExample_Business.Name = "btDirectConnectExample_Business";
+            this.btDirectConnectExample_Business.Size = new System.Drawing.Size(115, 45);
+            this.btDirectConnectExample_Business.TabIndex = 8;
+            this.btDirectConnectExample_Business.Text = "平台直连示例";
+            this.btDirectConnectExample_Business.Click += new System.EventHandler(this.btDirectConnectExample_Business_Click);
             // 
-            // uiButton41
+            // btDirectConnect_Business
             // 
-            this.uiButton41.Location = new System.Drawing.Point(1130, 15);
-            this.uiButton41.Name = "uiButton41";
-            this.uiButton41.Size = new System.Drawing.Size(115, 45);
-            this.uiButton41.TabIndex = 9;
-            this.uiButton41.Text = "平台直连";
-            this.uiButton41.Click += new System.EventHandler(this.uiButton41_Click);
+            this.btDirectConnect_Business.Location = new System.Drawing.Point(1130, 15);
+            this.btDirectConnect_Business.Name = "btDirectConnect_Business";
+            this.btDirectConnect_Business.Size = new System.Drawing.Size(115, 45);
+            this.btDirectConnect_Business.TabIndex = 9;
+            this.btDirectConnect_Business.Text = "平台直连";
+            this.btDirectConnect_Business.Click += new System.EventHandler(this.btDirectConnect_Business_Click);
             // 
             // tabPage3
             // 
@@ -720,19 +720,19 @@ namespace InsuInvokeDemo
             // 
             // uiPanel3
             // 
-            this.uiPanel3.Controls.Add(this.uiButton8);
-            this.uiPanel3.Controls.Add(this.uiButton7);
+            this.uiPanel3.Controls.Add(this.btOutpatRegForm_ex);
+            this.uiPanel3.Controls.Add(this.btnOutpatRegFormShow);
             this.uiPanel3.Controls.Add(this.btSetlForm_ex);
             this.uiPanel3.Controls.Add(this.btnSetlFormShow);
             this.uiPanel3.Controls.Add(this.btPatInfo_ex);
             this.uiPanel3.Controls.Add(this.btnPatInfoShow);
-            this.uiPanel3.Controls.Add(this.uiButton36);
-            this.uiPanel3.Controls.Add(this.uiButton35);
-            this.uiPanel3.Controls.Add(this.uiButton38);
-            this.uiPanel3.Controls.Add(this.uiButton37);
-            this.uiPanel3.Controls.Add(this.uiButton30);
-            this.uiPanel3.Controls.Add(this.uiButton31);
-            this.uiPanel3.Controls.Add(this.uiButton39);
+            this.uiPanel3.Controls.Add(this.btRegInfo_ex);
+            this.uiPanel3.Controls.Add(this.btnRegInfoShow);
+            this.uiPanel3.Controls.Add(this.btSetlChecklist_ex);
+            this.uiPanel3.Controls.Add(this.btnSetlChecklistShow);
+            this.uiPanel3.Controls.Add(this.btnHandleExceptionShow);
+            this.uiPanel3.Controls.Add(this.btnClearingShow);
+            this.uiPanel3.Controls.Add(this.btnUnzip);
             this.uiPanel3.Controls.Add(this.uiButton29);
             this.uiPanel3.Controls.Add(this.uiButton32);
             this.uiPanel3.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -741,23 +741,23 @@ namespace InsuInvokeDemo
             this.uiPanel3.Size = new System.Drawing.Size(1272, 130);
             this.uiPanel3.TabIndex = 1;
             // 
-            // uiButton8
+            // btOutpatRegForm_ex
             // 
-            this.uiButton8.Location = new System.Drawing.Point(10, 15);
-            this.uiButton8.Name = "uiButton8";
-            this.uiButton8.Size = new System.Drawing.Size(115, 45);
-            this.uiButton8.TabIndex = 0;
-            this.uiButton8.Text = "门诊登记示例";
-            this.uiButton8.Click += new System.EventHandler(this.uiButton8_Click);
+            this.btOutpatRegForm_ex.Location = new System.Drawing.Point(10, 15);
+            this.btOutpatRegForm_ex.Name = "btOutpatRegForm_ex";
+            this.btOutpatRegForm_ex.Size = new System.Drawing.Size(115, 45);
+            this.btOutpatRegForm_ex.TabIndex = 0;
+            this.btOutpatRegForm_ex.Text = "门诊登记示例";
+            this.btOutpatRegForm_ex.Click += new System.EventHandler(this.btOutpatRegForm_ex_Click);
             // 
-            // uiButton7
+            // btnOutpatRegFormShow
             // 
-            this.uiButton7.Location = new System.Drawing.Point(130, 15);
-            this.uiButton7.Name = "uiButton7";
-            this.uiButton7.Size = new System.Drawing.Size(115, 45);
-            this.uiButton7.TabIndex = 1;
-            this.uiButton7.Text = "门诊登记";
-            this.uiButton7.Click += new System.EventHandler(this.uiButton7_Click);
+            this.btnOutpatRegFormShow.Location = new System.Drawing.Point(130, 15);
+            this.btnOutpatRegFormShow.Name = "btnOutpatRegFormShow";
+            this.btnOutpatRegFormShow.Size = new System.Drawing.Size(115, 45);
+            this.btnOutpatRegFormShow.TabIndex = 1;
+            this.btnOutpatRegFormShow.Text = "门诊登记";
+            this.btnOutpatRegFormShow.Click += new System.EventHandler(this.btnOutpatRegFormShow_Click);
             // 
             // btSetlForm_ex
             // 
@@ -795,68 +795,68 @@ namespace InsuInvokeDemo
             this.btnPatInfoShow.Text = "患者信息";
             this.btnPatInfoShow.Click += new System.EventHandler(this.btnPatInfoShow_Click);
             // 
-            // uiButton36
+            // btRegInfo_ex
             // 
-            this.uiButton36.Location = new System.Drawing.Point(760, 15);
-            this.uiButton36.Name = "uiButton36";
-            this.uiButton36.Size = new System.Drawing.Size(115, 45);
-            this.uiButton36.TabIndex = 6;
-            this.uiButton36.Text = "登记信息示例";
-            this.uiButton36.Click += new System.EventHandler(this.uiButton36_Click);
+            this.btRegInfo_ex.Location = new System.Drawing.Point(760, 15);
+            this.btRegInfo_ex.Name = "btRegInfo_ex";
+            this.btRegInfo_ex.Size = new System.Drawing.Size(115, 45);
+            this.btRegInfo_ex.TabIndex = 6;
+            this.btRegInfo_ex.Text = "登记信息示例";
+            this.btRegInfo_ex.Click += new System.EventHandler(this.btRegInfo_ex_Click);
             // 
-            // uiButton35
+            // btnRegInfoShow
             // 
-            this.uiButton35.Location = new System.Drawing.Point(880, 15);
-            this.uiButton35.Name = "uiButton35";
-            this.uiButton35.Size = new System.Drawing.Size(115, 45);
-            this.uiButton35.TabIndex = 7;
-            this.uiButton35.Text = "登记信息回显";
-            this.uiButton35.Click += new System.EventHandler(this.uiButton35_Click);
+            this.btnRegInfoShow.Location = new System.Drawing.Point(880, 15);
+            this.btnRegInfoShow.Name = "btnRegInfoShow";
+            this.btnRegInfoShow.Size = new System.Drawing.Size(115, 45);
+            this.btnRegInfoShow.TabIndex = 7;
+            this.btnRegInfoShow.Text = "登记信息回显";
+            this.btnRegInfoShow.Click += new System.EventHandler(this.btnRegInfoShow_Click);
             // 
-            // uiButton38
+            // btSetlChecklist_ex
             // 
-            this.uiButton38.Location = new System.Drawing.Point(1010, 15);
-            this.uiButton38.Name = "uiButton38";
-            this.uiButton38.Size = new System.Drawing.Size(115, 45);
-            this.uiButton38.TabIndex = 8;
-            this.uiButton38.Text = "结算清单示例";
-            this.uiButton38.Click += new System.EventHandler(this.uiButton38_Click);
+            this.btSetlChecklist_ex.Location = new System.Drawing.Point(1010, 15);
+            this.btSetlChecklist_ex.Name = "btSetlChecklist_ex";
+            this.btSetlChecklist_ex.Size = new System.Drawing.Size(115, 45);
+            this.btSetlChecklist_ex.TabIndex = 8;
+            this.btSetlChecklist_ex.Text = "结算清单示例";
+            this.btSetlChecklist_ex.Click += new System.EventHandler(this.btSetlChecklist_ex_Click);
             // 
-            // uiButton37
+            // btnSetlChecklistShow
             // 
-            this.uiButton37.Location = new System.Drawing.Point(1130, 15);
-            this.uiButton37.Name = "uiButton37";
-            this.uiButton37.Size = new System.Drawing.Size(115, 45);
-            this.uiButton37.TabIndex = 9;
-            this.uiButton37.Text = "结算清单";
-            this.uiButton37.Click += new System.EventHandler(this.uiButton37_Click);
+            this.btnSetlChecklistShow.Location = new System.Drawing.Point(1130, 15);
+            this.btnSetlChecklistShow.Name = "btnSetlChecklistShow";
+            this.btnSetlChecklistShow.Size = new System.Drawing.Size(115, 45);
+            this.btnSetlChecklistShow.TabIndex = 9;
+            this.btnSetlChecklistShow.Text = "结算清单";
+            this.btnSetlChecklistShow.Click += new System.EventHandler(this.btnSetlChecklistShow_Click);
             // 
-            // uiButton30
+            // btnHandleExceptionShow
             // 
-            this.uiButton30.Location = new System.Drawing.Point(10, 70);
-            this.uiButton30.Name = "uiButton30";
-            this.uiButton30.Size = new System.Drawing.Size(115, 45);
-            this.uiButton30.TabIndex = 10;
-            this.uiButton30.Text = "异常处理";
-            this.uiButton30.Click += new System.EventHandler(this.uiButton30_Click);
+            this.btnHandleExceptionShow.Location = new System.Drawing.Point(10, 70);
+            this.btnHandleExceptionShow.Name = "btnHandleExceptionShow";
+            this.btnHandleExceptionShow.Size = new System.Drawing.Size(115, 45);
+            this.btnHandleExceptionShow.TabIndex = 10;
+            this.btnHandleExceptionShow.Text = "异常处理";
+            this.btnHandleExceptionShow.Click += new System.EventHandler(this.btnHandleExceptionShow_Click);
             // 
-            // uiButton31
+            // btnClearingShow
             // 
-            this.uiButton31.Location = new System.Drawing.Point(135, 70);
-            this.uiButton31.Name = "uiButton31";
-            this.uiButton31.Size = new System.Drawing.Size(115, 45);
-            this.uiButton31.TabIndex = 11;
-            this.uiButton31.Text = "对账清算";
-            this.uiButton31.Click += new System.EventHandler(this.uiButton31_Click);
+            this.btnClearingShow.Location = new System.Drawing.Point(135, 70);
+            this.btnClearingShow.Name = "btnClearingShow";
+            this.btnClearingShow.Size = new System.Drawing.Size(115, 45);
+            this.btnClearingShow.TabIndex = 11;
+            this.btnClearingShow.Text = "对账清算";
+            this.btnClearingShow.Click += new System.EventHandler(this.btnClearingShow_Click);
             // 
-            // uiButton39
+            // btnUnzip
             // 
-            this.uiButton39.Location = new System.Drawing.Point(260, 70);
-            this.uiButton39.Name = "uiButton39";
-            this.uiButton39.Size = new System.Drawing.Size(115, 45);
-            this.uiButton39.TabIndex = 12;
-            this.uiButton39.Text = "解压";
-            this.uiButton39.Click += new System.EventHandler(this.uiButton39_Click);
+            this.btnUnzip.Location = new System.Drawing.Point(260, 70);
+            this.btnUnzip.Name = "btnUnzip";
+            this.btnUnzip.Size = new System.Drawing.Size(115, 45);
+            this.btnUnzip.TabIndex = 12;
+            this.btnUnzip.Text = "解压";
+            this.btnUnzip.Click += new System.EventHandler(this.btnUnzip_Click);
             // 
             // uiButton29
             // 
@@ -953,16 +953,16 @@ namespace InsuInvokeDemo
             // 
             // uiPanel5
             // 
-            this.uiPanel5.Controls.Add(this.uiButton28);
-            this.uiPanel5.Controls.Add(this.uiButton27);
-            this.uiPanel5.Controls.Add(this.uiButton24);
-            this.uiPanel5.Controls.Add(this.uiButton23);
-            this.uiPanel5.Controls.Add(this.uiButton26);
-            this.uiPanel5.Controls.Add(this.uiButton25);
-            this.uiPanel5.Controls.Add(this.uiButton20);
-            this.uiPanel5.Controls.Add(this.uiButton19);
-            this.uiPanel5.Controls.Add(this.uiButton16);
-            this.uiPanel5.Controls.Add(this.uiButton15);
+            this.uiPanel5.Controls.Add(this.btnReadCard_shell_outpat_ex);
+            this.uiPanel5.Controls.Add(this.btnReadCard_shell_outpat);
+            this.uiPanel5.Controls.Add(this.btnRegister_shell_outpat_ex);
+            this.uiPanel5.Controls.Add(this.btnRegister_shell_outpat);
+            this.uiPanel5.Controls.Add(this.btnCancelRegister_shell_outpat_ex);
+            this.uiPanel5.Controls.Add(this.btnCancelRegister_shell_outpat);
+            this.uiPanel5.Controls.Add(this.btnCancelUploadFee_shell_outpat_ex);
+            this.uiPanel5.Controls.Add(this.btnCancelUploadFee_shell_outpat);
+            this.uiPanel5.Controls.Add(this.btnCancelSettlement_shell_outpat_ex);
+            this.uiPanel5.Controls.Add(this.btnCancelSettlement_shell_outpat);
             this.uiPanel5.Controls.Add(this.uiButton10);
             this.uiPanel5.Controls.Add(this.uiButton9);
             this.uiPanel5.Controls.Add(this.uiButton12);
@@ -979,95 +979,95 @@ namespace InsuInvokeDemo
             this.uiPanel5.Size = new System.Drawing.Size(1272, 130);
             this.uiPanel5.TabIndex = 1;
             // 
-            // uiButton28
+            // btnReadCard_shell_outpat_ex
             // 
-            this.uiButton28.Location = new System.Drawing.Point(10, 15);
-            this.uiButton28.Name = "uiButton28";
-            this.uiButton28.Size = new System.Drawing.Size(115, 45);
-            this.uiButton28.TabIndex = 0;
-            this.uiButton28.Text = "读卡示例";
-            this.uiButton28.Click += new System.EventHandler(this.uiButton28_Click);
+            this.btnReadCard_shell_outpat_ex.Location = new System.Drawing.Point(10, 15);
+            this.btnReadCard_shell_outpat_ex.Name = "btnReadCard_shell_outpat_ex";
+            this.btnReadCard_shell_outpat_ex.Size = new System.Drawing.Size(115, 45);
+            this.btnReadCard_shell_outpat_ex.TabIndex = 0;
+            this.btnReadCard_shell_outpat_ex.Text = "读卡示例";
+            this.btnReadCard_shell_outpat_ex.Click += new System.EventHandler(this.btnReadCard_shell_outpat_ex_Click);
             // 
-            // uiButton27
+            // btnReadCard_shell_outpat
             // 
-            this.uiButton27.Location = new System.Drawing.Point(130, 15);
-            this.uiButton27.Name = "uiButton27";
-            this.uiButton27.Size = new System.Drawing.Size(115, 45);
-            this.uiButton27.TabIndex = 1;
-            this.uiButton27.Text = "读卡";
-            this.uiButton27.Click += new System.EventHandler(this.uiButton27_Click);
+            this.btnReadCard_shell_outpat.Location = new System.Drawing.Point(130, 15);
+            this.btnReadCard_shell_outpat.Name = "btnReadCard_shell_outpat";
+            this.btnReadCard_shell_outpat.Size = new System.Drawing.Size(115, 45);
+            this.btnReadCard_shell_outpat.TabIndex = 1;
+            this.btnReadCard_shell_outpat.Text = "读卡";
+            this.btnReadCard_shell_outpat.Click += new System.EventHandler(this.btnReadCard_shell_outpat_Click);
             // 
-            // uiButton24
+            // btnRegister_shell_outpat_ex
             // 
-            this.uiButton24.Location = new System.Drawing.Point(260, 15);
-            this.uiButton24.Name = "uiButton24";
-            this.uiButton24.Size = new System.Drawing.Size(115, 45);
-            this.uiButton24.TabIndex = 2;
-            this.uiButton24.Text = "挂号示例";
-            this.uiButton24.Click += new System.EventHandler(this.uiButton24_Click);
+            this.btnRegister_shell_outpat_ex.Location = new System.Drawing.Point(260, 15);
+            this.btnRegister_shell_outpat_ex.Name = "btnRegister_shell_outpat_ex";
+            this.btnRegister_shell_outpat_ex.Size = new System.Drawing.Size(115, 45);
+            this.btnRegister_shell_outpat_ex.TabIndex = 2;
+            this.btnRegister_shell_outpat_ex.Text = "挂号示例";
+            this.btnRegister_shell_outpat_ex.Click += new System.EventHandler(this.btnRegister_shell_outpat_ex_Click);
             // 
-            // uiButton23
+            // btnRegister_shell_outpat
             // 
-            this.uiButton23.Location = new System.Drawing.Point(380, 15);
-            this.uiButton23.Name = "uiButton23";
-            this.uiButton23.Size = new System.Drawing.Size(115, 45);
-            this.uiButton23.TabIndex = 3;
-            this.uiButton23.Text = "挂号";
-            this.uiButton23.Click += new System.EventHandler(this.uiButton23_Click);
+            this.btnRegister_shell_outpat.Location = new System.Drawing.Point(380, 15);
+            this.btnRegister_shell_outpat.Name = "btnRegister_shell_outpat";
+            this.btnRegister_shell_outpat.Size = new System.Drawing.Size(115, 45);
+            this.btnRegister_shell_outpat.TabIndex = 3;
+            this.btnRegister_shell_outpat.Text = "挂号";
+            this.btnRegister_shell_outpat.Click += new System.EventHandler(this.btnRegister_shell_outpat_Click);
             // 
-            // uiButton26
+            // btnCancelRegister_shell_outpat_ex
             // 
-            this.uiButton26.Location = new System.Drawing.Point(510, 15);
-            this.uiButton26.Name = "uiButton26";
-            this.uiButton26.Size = new System.Drawing.Size(115, 45);
-            this.uiButton26.TabIndex = 4;
-            this.uiButton26.Text = "取消挂号示例";
-            this.uiButton26.Click += new System.EventHandler(this.uiButton26_Click);
+            this.btnCancelRegister_shell_outpat_ex.Location = new System.Drawing.Point(510, 15);
+            this.btnCancelRegister_shell_outpat_ex.Name = "btnCancelRegister_shell_outpat_ex";
+            this.btnCancelRegister_shell_outpat_ex.Size = new System.Drawing.Size(115, 45);
+            this.btnCancelRegister_shell_outpat_ex.TabIndex = 4;
+            this.btnCancelRegister_shell_outpat_ex.Text = "取消挂号示例";
+            this.btnCancelRegister_shell_outpat_ex.Click += new System.EventHandler(this.btnCancelRegister_shell_outpat_ex_Click);
             // 
-            // uiButton25
+            // btnCancelRegister_shell_outpat
             // 
-            this.uiButton25.Location = new System.Drawing.Point(630, 15);
-            this.uiButton25.Name = "uiButton25";
-            this.uiButton25.Size = new System.Drawing.Size(115, 45);
-            this.uiButton25.TabIndex = 5;
-            this.uiButton25.Text = "取消挂号";
-            this.uiButton25.Click += new System.EventHandler(this.uiButton25_Click);
+            this.btnCancelRegister_shell_outpat.Location = new System.Drawing.Point(630, 15);
+            this.btnCancelRegister_shell_outpat.Name = "btnCancelRegister_shell_outpat";
+            this.btnCancelRegister_shell_outpat.Size = new System.Drawing.Size(115, 45);
+            this.btnCancelRegister_shell_outpat.TabIndex = 5;
+            this.btnCancelRegister_shell_outpat.Text = "取消挂号";
+            this.btnCancelRegister_shell_outpat.Click += new System.EventHandler(this.btnCancelRegister_shell_outpat_Click);
             // 
-            // uiButton20
+            // btnCancelUploadFee_shell_outpat_ex
             // 
-            this.uiButton20.Location = new System.Drawing.Point(760, 15);
-            this.uiButton20.Name = "uiButton20";
-            this.uiButton20.Size = new System.Drawing.Size(115, 45);
-            this.uiButton20.TabIndex = 6;
-            this.uiButton20.Text = "取消费用上传示例";
-            this.uiButton20.Click += new System.EventHandler(this.uiButton20_Click);
+            this.btnCancelUploadFee_shell_outpat_ex.Location = new System.Drawing.Point(760, 15);
+            this.btnCancelUploadFee_shell_outpat_ex.Name = "btnCancelUploadFee_shell_outpat_ex";
+            this.btnCancelUploadFee_shell_outpat_ex.Size = new System.Drawing.Size(115, 45);
+            this.btnCancelUploadFee_shell_outpat_ex.TabIndex = 6;
+            this.btnCancelUploadFee_shell_outpat_ex.Text = "取消费用上传示例";
+            this.btnCancelUploadFee_shell_outpat_ex.Click += new System.EventHandler(this.btnCancelUploadFee_shell_outpat_ex_Click);
             // 
-            // uiButton19
+            // btnCancelUploadFee_shell_outpat
             // 
-            this.uiButton19.Location = new System.Drawing.Point(880, 15);
-            this.uiButton19.Name = "uiButton19";
-            this.uiButton19.Size = new System.Drawing.Size(115, 45);
-            this.uiButton19.TabIndex = 7;
-            this.uiButton19.Text = "取消费用上传";
-            this.uiButton19.Click += new System.EventHandler(this.uiButton19_Click);
+            this.btnCancelUploadFee_shell_outpat.Location = new System.Drawing.Point(880, 15);
+            this.btnCancelUploadFee_shell_outpat.Name = "btnCancelUploadFee_shell_outpat";
+            this.btnCancelUploadFee_shell_outpat.Size = new System.Drawing.Size(115, 45);
+            this.btnCancelUploadFee_shell_outpat.TabIndex = 7;
+            this.btnCancelUploadFee_shell_outpat.Text = "取消费用上传";
+            this.btnCancelUploadFee_shell_outpat.Click += new System.EventHandler(this.btnCancelUploadFee_shell_outpat_Click);
             // 
-            // uiButton16
+            // btnCancelSettlement_shell_outpat_ex
             // 
-            this.uiButton16.Location = new System.Drawing.Point(1010, 15);
-            this.uiButton16.Name = "uiButton16";
-            this.uiButton16.Size = new System.Drawing.Size(115, 45);
-            this.uiButton16.TabIndex = 8;
-            this.uiButton16.Text = "取消结算示例";
-            this.uiButton16.Click += new System.EventHandler(this.uiButton16_Click);
+            this.btnCancelSettlement_shell_outpat_ex.Location = new System.Drawing.Point(1010, 15);
+            this.btnCancelSettlement_shell_outpat_ex.Name = "btnCancelSettlement_shell_outpat_ex";
+            this.btnCancelSettlement_shell_outpat_ex.Size = new System.Drawing.Size(115, 45);
+            this.btnCancelSettlement_shell_outpat_ex.TabIndex = 8;
+            this.btnCancelSettlement_shell_outpat_ex.Text = "取消结算示例";
+            this.btnCancelSettlement_shell_outpat_ex.Click += new System.EventHandler(this.btnCancelSettlement_shell_outpat_ex_Click);
             // 
-            // uiButton15
+            // btnCancelSettlement_shell_outpat
             // 
-            this.uiButton15.Location = new System.Drawing.Point(1130, 15);
-            this.uiButton15.Name = "uiButton15";
-            this.uiButton15.Size = new System.Drawing.Size(115, 45);
-            this.uiButton15.TabIndex = 9;
-            this.uiButton15.Text = "取消结算";
-            this.uiButton15.Click += new System.EventHandler(this.uiButton15_Click);
+            this.btnCancelSettlement_shell_outpat.Location = new System.Drawing.Point(1130, 15);
+            this.btnCancelSettlement_shell_outpat.Name = "btnCancelSettlement_shell_outpat";
+            this.btnCancelSettlement_shell_outpat.Size = new System.Drawing.Size(115, 45);
+            this.btnCancelSettlement_shell_outpat.TabIndex = 9;
+            this.btnCancelSettlement_shell_outpat.Text = "取消结算";
+            this.btnCancelSettlement_shell_outpat.Click += new System.EventHandler(this.btnCancelSettlement_shell_outpat_Click);
             // 
             // uiButton10
             // 

@@ -13,7 +13,7 @@ namespace InsuInvokeDemo
 {
     public partial class Form1 : Form
     {
-        private void uiButton33_Click(object sender, EventArgs e)
+        private void btTradeLogExample_Business_Click(object sender, EventArgs e)
         {
             rtbInparam_Business.Text = "{\"code\":\"09010021\",\"params\":[{\"in\":{\"infno\":\"2401\",\"msgid\":\"H51010604235202205121515426364\",\"mdtrtarea_admvs\":\"510106\",\"insuplc_admdvs\":\"510106\",\"recer_sys_code\":\"SY\",\"dev_no\":\"74:27:EA:52:AB:F7\",\"dev_safe_info\":\"\",\"cainfo\":\"\",\"signtype\":\"sm3\",\"infver\":\"v1.0\",\"opter_type\":\"3\",\"opter\":\"200006\",\"opter_name\":\"张伟\",\"inf_time\":\"2022-05-12 15:15:42\",\"fixmedins_code\":\"H51010604235\",\"fixmedins_name\":\"示例眼科医院股份有限公司\",\"sign_no\":\"510100CD000007899082\",\"input\":{\"mdtrtinfo\":{\"psn_no\":\"51000051040000001000569473\",\"insutype\":\"310\",\"coner_name\":\"\",\"tel\":\"\",\"begntime\":\"2022-03-25 12:07:43\",\"mdtrt_cert_type\":\"03\",\"mdtrt_cert_no\":\"AK1673755\",\"med_type\":\"21\",\"ipt_no\":\"20000005\",\"medrcdno\":\"20000005\",\"atddr_no\":\"D510106041082\",\"chfpdr_name\":\"刘芳\",\"adm_diag_dscr\":\"白内障\",\"adm_dept_codg\":\"zhybyk\",\"adm_dept_name\":\"综合眼病一科\",\"adm_bed\":\"410\",\"dscg_maindiag_code\":\"H26.900\",\"dscg_maindiag_name\":\"白内障\",\"main_cond_dscr\":\"\",\"dise_codg\":null,\"dise_name\":null,\"oprn_oprt_code\":null,\"oprn_oprt_name\":null,\"fpsc_no\":\"\",\"matn_type\":\"\",\"birctrl_type\":\"\",\"latechb_flag\":\"\",\"geso_val\":\"\",\"fetts\":\"\",\"fetus_cnt\":\"\",\"pret_flag\":\"\",\"birctrl_matn_date\":\"\",\"dise_type_code\":\"\",\"expContent\":{\"card_token\":\"FA41252A79C20D61F9BD83B02EF99FB7\"},\"insuplc_admdvs\":\"510106\",\"mdtrtarea_admvs\":\"510106\"},\"diseinfo\":[{\"psn_no\":\"51000051040000001000569473\",\"diag_type\":\"2\",\"maindiag_flag\":1,\"diag_srt_no\":1,\"diag_code\":\"H26.900\",\"diag_name\":\"白内障\",\"adm_cond\":\"无\",\"diag_dept\":\"zhybyk\",\"dise_dor_no\":\"D510106041082\",\"dise_dor_name\":\"刘芳\",\"diag_time\":\"2022-04-25 15:54:33\"}]}},\"out\":{\"output\":{\"result\":{\"mdtrt_id\":\"510100CD000107495217\",\"exp_content\":null}},\"infcode\":0,\"warn_msg\":null,\"cainfo\":null,\"err_msg\":\"success\",\"refmsg_time\":\"20220512151436427\",\"signtype\":null,\"respond_time\":\"20220512151436976\",\"inf_refmsgid\":\"510000202205121514360429873205\"}}]}";
             // Parse then ToString re-indents the sample for reading; the sample must stay valid
@@ -22,7 +22,7 @@ namespace InsuInvokeDemo
             rtbInparam_Business.Text = jObject.ToString();
         }
 
-        private void uiButton34_Click(object sender, EventArgs e)
+        private void btTradeLog_Business_Click(object sender, EventArgs e)
         {
 
 
@@ -34,7 +34,7 @@ namespace InsuInvokeDemo
             rtbOutparam_Business.Text = richTextboxoutparam.ToString();
         }
 
-        private void uiButton35_Click(object sender, EventArgs e)
+        private void btnRegInfoShow_Click(object sender, EventArgs e)
         {
 
             // Malformed input throws here, before the insurance service is called.
@@ -92,7 +92,7 @@ namespace InsuInvokeDemo
 
         }
 
-        private void uiButton36_Click(object sender, EventArgs e)
+        private void btRegInfo_ex_Click(object sender, EventArgs e)
         {
             rtbFormInparam.Text = "{\"code\":\"09010050\",\"params\":[{\"HospitalDr\":55,\"InterfaceDr\":5,\"MdtrtID\":\"510100CD000111356848\",\"Type\":1,\"AdmID\":\"207324\"}]}";
 
@@ -101,7 +101,7 @@ namespace InsuInvokeDemo
             rtbFormInparam.Text = jObject.ToString();
         }
 
-        private void uiButton37_Click(object sender, EventArgs e)
+        private void btnSetlChecklistShow_Click(object sender, EventArgs e)
         {
             JObject jObject = JObject.Parse(rtbFormInparam.Text);//入参格式化
 
@@ -127,7 +127,7 @@ namespace InsuInvokeDemo
             s.Dispose();
         }
 
-        private void uiButton30_Click(object sender, EventArgs e)
+        private void btnHandleExceptionShow_Click(object sender, EventArgs e)
         {
             HandleException h = new HandleException();
 
@@ -138,7 +138,7 @@ namespace InsuInvokeDemo
             h.Dispose();
         }
 
-        private void uiButton31_Click(object sender, EventArgs e)
+        private void btnClearingShow_Click(object sender, EventArgs e)
         {
             Clearing c = new Clearing();
             if (c.ShowDialog() == DialogResult.OK)
@@ -148,7 +148,7 @@ namespace InsuInvokeDemo
             c.Dispose();
         }
 
-        private void uiButton38_Click(object sender, EventArgs e)
+        private void btSetlChecklist_ex_Click(object sender, EventArgs e)
         {
             rtbFormInparam.Text = "{\"params\":[{}],\"hospID\":\"55\",\"businessType\":\"Print\",\"session\":[{\"userID\":\"808\",\"userCode\":\"020025\",\"userName\":\"陈静\",\"locID\":\"382\",\"locDesc\":\"住院收费处\",\"groupID\":\"358\",\"groupDesc\":\"住院结算\",\"hospID\":\"55\",\"hospCode\":\"H02\",\"hospDesc\":\"示例眼科医院\",\"langID\":\"1\",\"langDesc\":\"简体中文\",\"changeFlag\":\"N\",\"changeDesc\":\"\",\"lastLoginDate\":\"2022-05-28\",\"lastLoginTime\":\"11:51:36\",\"directorAuth\":\"N\",\"defaultMenuType\":\"1\",\"titleDesc\":\"\",\"userYBCode\":\"\",\"hospYBCode\":\"\",\"path\":\"/03060007\",\"sessionID\":\"zCbJwSQ1CK\",\"language\":\"CN\",\"messageTime\":1}],\"insuAdmObj\":{\"admID\":\"213036\",\"mdtrt_id\":\"510100CD000116432312\",\"interfaceDr\":\"5\",\"status\":\"D\",\"psn_no\":\"51000051010000000023814531\",\"mdtrtarea_admvs\":\"510106\",\"insuplc_admdvs\":\"510182\",\"psn_name\":\"赵强\",\"setl_id\":\"510100CD000079100793\"},\"interfaceinfo\":{\"HospitalNO\":\"H51010604235\",\"DLLName\":\"ChengDuMedInsu2.dll\",\"CenterURL\":\"http://10.109.103.61:8080/mss/web/api/fsi/callService\",\"AreaCode\":\"510106\",\"HospitalDr\":\"55\",\"HospitalName\":\"示例眼科医院互联网医院\",\"InterfaceID\":\"B\",\"ID\":\"5\",\"operatorNO\":\"0\",\"operatorName\":\"管理员\"}}";
 
@@ -157,7 +157,7 @@ namespace InsuInvokeDemo
             rtbFormInparam.Text = jObject.ToString();
         }
 
-        private void uiButton39_Click(object sender, EventArgs e)
+        private void btnUnzip_Click(object sender, EventArgs e)
         {
             // An empty box falls back to a fixed archive path.
             if (rtbFormInparam.Text == "")
@@ -196,7 +196,7 @@ namespace InsuInvokeDemo
         {
         }
 
-        private void uiButton40_Click(object sender, EventArgs e)
+        private void btDirectConnectExample_Business_Click(object sender, EventArgs e)
         {
             rtbInparam_Business.Text= "{\"params\":[{\"data\":{\"psn_no\":\"44010000001064814299\",\"psn_cert_type\":\"01\",\"certno\":\"110101199001011234\",\"begndate\":\"2022-10-17\",\"enddate\":\"2022-10-19\"}}],\"businessType\":\"P1\",\"funNO\":\"5173\",\"hospID\":\"55\",\"session\":[{\"userID\":\"135\",\"userCode\":\"admin\",\"userName\":\"系统管理员\",\"locID\":1,\"locDesc\":\"云医保平台\",\"groupID\":\"1\",\"groupDesc\":\"管理员\",\"hospID\":\"6\",\"hospCode\":\"H23\",\"hospDesc\":\"示例眼科二院\",\"langID\":1,\"langDesc\":\"简体中文\",\"changeFlag\":\"Y\",\"changeDesc\":\"存在多个登录角色\",\"defaultMenuType\":\"2\",\"mainInterface\":\"38\",\"path\":\"/01010000/01010002\",\"sessionID\":\"1gFe6LXnDi\",\"language\":\"CN\",\"messageTime\":1}],\"interfaceDr\":\"5\",\"insuplc_admdvs\":\"510106\"}";
         }
@@ -205,7 +205,7 @@ namespace InsuInvokeDemo
         {
         }
         //平台直连组件调用
-        private void uiButton41_Click(object sender, EventArgs e)
+        private void btDirectConnect_Business_Click(object sender, EventArgs e)
         {
             // Only empty input is rejected; the text goes to the component as typed, without being
             // parsed.
@@ -216,7 +216,7 @@ namespace InsuInvokeDemo
             }
             //调用平台直连组件
             InvokeHelper invokeHelper = new InvokeHelper();
-            JObject jObject = invokeHelper.inovkeShellDLL("PlatformDirectConnect", rtbInparam_Business.Text);
+            JObject jObject = invokeHelper.invokeShellDLL("PlatformDirectConnect", rtbInparam_Business.Text);
             rtbOutparam_Business.Text = jObject.ToString();
         }
 

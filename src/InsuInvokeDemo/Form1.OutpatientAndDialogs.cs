@@ -13,7 +13,7 @@ namespace InsuInvokeDemo
         /// <summary>
         /// Loads a sample cancel-discharge request (businessType Z6C) into the inpatient input box.
         /// </summary>
-        private void btnCancleDischargeRegister_shell_ex_Click(object sender, EventArgs e)
+        private void btnCancelDischargeRegister_shell_ex_Click(object sender, EventArgs e)
         {
             rtbInparam_shell.Text = "{\"params\":[{\"admID\":\"172211\",\"userID\":\"555\",\"locID\":\"292\",\"hospID\":\"63\",\"groupID\":\"315\",\"ip\":\"192.168.0.131\",\"insuplc_admdvs\": \"510106\",\"psn_no\": \"51000051040000001000569473\",\"mdtrt_id\":\"510100CD000097862938\"}],\"businessType\":\"Z6C\",\"hospID\":\"63\",\"interfaceDr\":7,\"session\":[{\"userID\":\"555\",\"userCode\":\"200006\",\"userName\":\"张三\",\"locID\":\"292\",\"locDesc\":\"住院收费处\",\"groupID\":\"315\",\"groupDesc\":\"住院收费\",\"hospID\":\"63\",\"hospCode\":\"H20\",\"hospDesc\":\"测试医院\",\"langID\":\"1\",\"langDesc\":\"简体中文\",\"changeFlag\":\"N\",\"changeDesc\":\"\",\"lastLoginDate\":\"2022-04-25\",\"lastLoginTime\":\"16:37:46\",\"directorAuth\":\"N\",\"defaultMenuType\":\"1\",\"titleDesc\":\"\",\"path\":\"\",\"sessionID\":\"vXxOkIXkUh\",\"language\":\"CN\",\"messageTime\":1}]}";
             // Parsing and re-serialising turns the one-line sample into indented JSON; it also
@@ -22,7 +22,7 @@ namespace InsuInvokeDemo
             this.rtbInparam_shell.Text = jo.ToString();
         }
 
-        private void btnCancleDischargeRegister_she_Click(object sender, EventArgs e)
+        private void btnCancelDischargeRegister_shell_Click(object sender, EventArgs e)
         {
             // Only an empty box is refused; whitespace or text that is not JSON goes on to the
             // call unchanged.
@@ -35,11 +35,11 @@ namespace InsuInvokeDemo
             // The inpatient cancel-discharge call and both outpatient register calls all pass the
             // entry name "Register"; only the businessType in the text (Z6C, Z2, M2C) tells them
             // apart.
-            JObject jo=ih.inovkeShellDLL("Register",rtbInparam_shell.Text);
+            JObject jo=ih.invokeShellDLL("Register",rtbInparam_shell.Text);
             this.rtbOutparam_shell.Text = jo.ToString();
         }
 
-        private void btnCanelSettelment_shell_ex_Click(object sender, EventArgs e)
+        private void btnCancelSettlement_shell_ex_Click(object sender, EventArgs e)
         {
             // Same envelope as the cancel-discharge sample, with setl_id added and businessType
             // Z5C.
@@ -47,7 +47,7 @@ namespace InsuInvokeDemo
             JObject jo = JObject.Parse(rtbInparam_shell.Text);
             this.rtbInparam_shell.Text = jo.ToString();
         }
-        private void btnCancleSettelment_Click(object sender, EventArgs e)
+        private void btnCancelSettlement_shell_Click(object sender, EventArgs e)
         {
             if (rtbInparam_shell.Text == "")
             {
@@ -57,7 +57,7 @@ namespace InsuInvokeDemo
             InvokeHelper ih = new InvokeHelper();
             // Uses the "Settlement" entry name; the outpatient settlement button below uses it
             // too.
-            JObject jo = ih.inovkeShellDLL("Settlement", rtbInparam_shell.Text);
+            JObject jo = ih.invokeShellDLL("Settlement", rtbInparam_shell.Text);
             this.rtbOutparam_shell.Text = jo.ToString();
         }
 
@@ -148,7 +148,7 @@ namespace InsuInvokeDemo
             si.Dispose();
         }
 
-        private void uiButton28_Click(object sender, EventArgs e)
+        private void btnReadCard_shell_outpat_ex_Click(object sender, EventArgs e)
         {
             // In this sample admID is a JSON number and there is no interfaceDr, unlike the other
             // samples, which send admID as a string and interfaceDr as 7.
@@ -158,7 +158,7 @@ namespace InsuInvokeDemo
         }
 
 
-        private void uiButton27_Click(object sender, EventArgs e)
+        private void btnReadCard_shell_outpat_Click(object sender, EventArgs e)
         {
             if (rtbInparam_shell_outpat.Text == "")
             {
@@ -166,11 +166,11 @@ namespace InsuInvokeDemo
                 return;
             }
             InvokeHelper ih = new InvokeHelper();
-            JObject jo = ih.inovkeShellDLL("GetPatientInfo", rtbInparam_shell_outpat.Text);
+            JObject jo = ih.invokeShellDLL("GetPatientInfo", rtbInparam_shell_outpat.Text);
             this.rtbOutparam_shell_outpat.Text = jo.ToString();
         }
 
-        private void uiButton24_Click(object sender, EventArgs e)
+        private void btnRegister_shell_outpat_ex_Click(object sender, EventArgs e)
         {
             // Outpatient register sample, businessType Z2.
             rtbInparam_shell_outpat.Text = "{\"params\":[{\"admID\":\"172311\",\"userID\":\"555\",\"locID\":\"292\",\"hospID\":\"63\",\"groupID\":\"315\",\"ip\":\"192.168.0.131\",\"insuplc_admdvs\":\"510106\",\"psn_no\":\"51000051040000001000569473\",\"mdtrt_id\":\"510100CD000097862938\"}],\"businessType\":\"Z2\",\"hospID\":\"63\",\"interfaceDr\":7,\"session\":[{\"userID\":\"555\",\"userCode\":\"200006\",\"userName\":\"张三\",\"locID\":\"292\",\"locDesc\":\"住院收费处\",\"groupID\":\"315\",\"groupDesc\":\"住院收费\",\"hospID\":\"63\",\"hospCode\":\"H20\",\"hospDesc\":\"测试医院\",\"langID\":\"1\",\"langDesc\":\"简体中文\",\"changeFlag\":\"N\",\"changeDesc\":\"\",\"lastLoginDate\":\"2022-04-25\",\"lastLoginTime\":\"16:37:46\",\"directorAuth\":\"N\",\"defaultMenuType\":\"1\",\"titleDesc\":\"\",\"path\":\"\",\"sessionID\":\"vXxOkIXkUh\",\"language\":\"CN\",\"messageTime\":1}]}";
@@ -178,7 +178,7 @@ namespace InsuInvokeDemo
             this.rtbInparam_shell_outpat.Text = jo.ToString();
         }
 
-        private void uiButton23_Click(object sender, EventArgs e)
+        private void btnRegister_shell_outpat_Click(object sender, EventArgs e)
         {
             if (rtbInparam_shell_outpat.Text == "")
             {
@@ -186,19 +186,19 @@ namespace InsuInvokeDemo
                 return;
             }
             InvokeHelper ih = new InvokeHelper();
-            JObject jo = ih.inovkeShellDLL("Register", rtbInparam_shell_outpat.Text);
+            JObject jo = ih.invokeShellDLL("Register", rtbInparam_shell_outpat.Text);
             this.rtbOutparam_shell_outpat.Text = jo.ToString();
         }
 
-        private void uiButton26_Click(object sender, EventArgs e)
+        private void btnCancelRegister_shell_outpat_ex_Click(object sender, EventArgs e)
         {
-            // Outpatient sample with businessType M2C; uiButton25_Click sends it under "Register".
+            // Outpatient sample with businessType M2C; btnCancelRegister_shell_outpat_Click sends it under "Register".
             this.rtbInparam_shell_outpat.Text = "{\"params\":[{\"admID\":\"172311\",\"userID\":\"555\",\"locID\":\"292\",\"hospID\":\"63\",\"groupID\":\"315\",\"ip\":\"192.168.0.131\",\"insuplc_admdvs\":\"510106\",\"psn_no\":\"51000051040000001000569473\",\"mdtrt_id\":\"510100CD000096568181\"}],\"businessType\":\"M2C\",\"interfaceDr\":7,\"hospID\":\"63\",\"session\":[{\"userID\":\"555\",\"userCode\":\"200006\",\"userName\":\"张三\",\"locID\":\"292\",\"locDesc\":\"住院收费处\",\"groupID\":\"315\",\"groupDesc\":\"住院收费\",\"hospID\":\"63\",\"hospCode\":\"H20\",\"hospDesc\":\"测试医院\",\"langID\":\"1\",\"langDesc\":\"简体中文\",\"changeFlag\":\"N\",\"changeDesc\":\"\",\"lastLoginDate\":\"2022-04-25\",\"lastLoginTime\":\"16:37:46\",\"directorAuth\":\"N\",\"defaultMenuType\":\"1\",\"titleDesc\":\"\",\"path\":\"\",\"sessionID\":\"vXxOkIXkUh\",\"language\":\"CN\",\"messageTime\":1}]}";
             JObject jo = JObject.Parse(rtbInparam_shell_outpat.Text);
             this.rtbInparam_shell_outpat.Text = jo.ToString();
         }
 
-        private void uiButton25_Click(object sender, EventArgs e)
+        private void btnCancelRegister_shell_outpat_Click(object sender, EventArgs e)
         {
             if (rtbInparam_shell_outpat.Text == "")
             {
@@ -206,20 +206,20 @@ namespace InsuInvokeDemo
                 return;
             }
             InvokeHelper ih = new InvokeHelper();
-            JObject jo = ih.inovkeShellDLL("Register", rtbInparam_shell_outpat.Text);
+            JObject jo = ih.invokeShellDLL("Register", rtbInparam_shell_outpat.Text);
             this.rtbOutparam_shell_outpat.Text = jo.ToString();
         }
 
-        private void uiButton16_Click(object sender, EventArgs e)
+        private void btnCancelSettlement_shell_outpat_ex_Click(object sender, EventArgs e)
         {
-            // Outpatient sample with businessType M5C; uiButton15_Click sends it under
+            // Outpatient sample with businessType M5C; btnCancelSettlement_shell_outpat_Click sends it under
             // "Settlement".
             rtbInparam_shell_outpat.Text = "{\"params\":[{\"admID\":\"172311\",\"userID\":\"555\",\"locID\":\"292\",\"hospID\":\"63\",\"groupID\":\"315\",\"ip\":\"192.168.0.131\",\"insuplc_admdvs\":\"510106\",\"psn_no\":\"51000051040000001000569473\",\"mdtrt_id\":\"510100CD000096568181\",\"setl_id\":\"510100CD0000\"}],\"businessType\":\"M5C\",\"interfaceDr\":7,\"hospID\":\"63\",\"session\":[{\"userID\":\"555\",\"userCode\":\"200006\",\"userName\":\"张三\",\"locID\":\"292\",\"locDesc\":\"住院收费处\",\"groupID\":\"315\",\"groupDesc\":\"住院收费\",\"hospID\":\"63\",\"hospCode\":\"H20\",\"hospDesc\":\"测试医院\",\"langID\":\"1\",\"langDesc\":\"简体中文\",\"changeFlag\":\"N\",\"changeDesc\":\"\",\"lastLoginDate\":\"2022-04-25\",\"lastLoginTime\":\"16:37:46\",\"directorAuth\":\"N\",\"defaultMenuType\":\"1\",\"titleDesc\":\"\",\"path\":\"\",\"sessionID\":\"vXxOkIXkUh\",\"language\":\"CN\",\"messageTime\":1}]}";
             JObject jo = JObject.Parse(rtbInparam_shell_outpat.Text);
             this.rtbInparam_shell_outpat.Text = jo.ToString();
         }
 
-        private void uiButton15_Click(object sender, EventArgs e)
+        private void btnCancelSettlement_shell_outpat_Click(object sender, EventArgs e)
         {
             if (rtbInparam_shell_outpat.Text == "")
             {
@@ -227,20 +227,20 @@ namespace InsuInvokeDemo
                 return;
             }
             InvokeHelper ih = new InvokeHelper();
-            JObject jo = ih.inovkeShellDLL("Settlement", rtbInparam_shell_outpat.Text);
+            JObject jo = ih.invokeShellDLL("Settlement", rtbInparam_shell_outpat.Text);
             this.rtbOutparam_shell_outpat.Text = jo.ToString();
         }
 
-        private void uiButton20_Click(object sender, EventArgs e)
+        private void btnCancelUploadFee_shell_outpat_ex_Click(object sender, EventArgs e)
         {
-            // Outpatient sample with businessType M3C; uiButton19_Click sends it under
+            // Outpatient sample with businessType M3C; btnCancelUploadFee_shell_outpat_Click sends it under
             // "FeeUpload".
             this.rtbInparam_shell_outpat.Text = "{\"params\":[{\"admID\":\"172311\",\"userID\":\"555\",\"locID\":\"292\",\"hospID\":\"63\",\"groupID\":\"315\",\"ip\":\"192.168.0.131\",\"insuplc_admdvs\":\"510106\",\"psn_no\":\"51000051040000001000569473\",\"mdtrt_id\":\"510100CD000097862938\"}],\"businessType\":\"M3C\",\"hospID\":\"63\",\"interfaceDr\":7,\"session\":[{\"userID\":\"555\",\"userCode\":\"200006\",\"userName\":\"张三\",\"locID\":\"292\",\"locDesc\":\"住院收费处\",\"groupID\":\"315\",\"groupDesc\":\"住院收费\",\"hospID\":\"63\",\"hospCode\":\"H20\",\"hospDesc\":\"测试医院\",\"langID\":\"1\",\"langDesc\":\"简体中文\",\"changeFlag\":\"N\",\"changeDesc\":\"\",\"lastLoginDate\":\"2022-04-25\",\"lastLoginTime\":\"16:37:46\",\"directorAuth\":\"N\",\"defaultMenuType\":\"1\",\"titleDesc\":\"\",\"path\":\"\",\"sessionID\":\"vXxOkIXkUh\",\"language\":\"CN\",\"messageTime\":1}]}";
             JObject jo = JObject.Parse(rtbInparam_shell_outpat.Text);
             this.rtbInparam_shell_outpat.Text = jo.ToString();
         }
 
-        private void uiButton19_Click(object sender, EventArgs e)
+        private void btnCancelUploadFee_shell_outpat_Click(object sender, EventArgs e)
         {
             if (rtbInparam_shell_outpat.Text == "")
             {
@@ -250,7 +250,7 @@ namespace InsuInvokeDemo
             InvokeHelper ih = new InvokeHelper();
             // This uses the same empty-box check as the other send buttons; everything else in the
             // text is passed through as it is.
-            JObject jo = ih.inovkeShellDLL("FeeUpload", rtbInparam_shell_outpat.Text);
+            JObject jo = ih.invokeShellDLL("FeeUpload", rtbInparam_shell_outpat.Text);
             this.rtbOutparam_shell_outpat.Text = jo.ToString();
         }
 
@@ -259,7 +259,7 @@ namespace InsuInvokeDemo
 
         }
 
-        private void uiButton7_Click(object sender, EventArgs e)
+        private void btnOutpatRegFormShow_Click(object sender, EventArgs e)
         {
             JObject js = JObject.Parse(rtbFormInparam.Text);
             OutpatientRegistration fm = new OutpatientRegistration();
@@ -295,9 +295,9 @@ namespace InsuInvokeDemo
             fm.Dispose();
         }
 
-        private void uiButton8_Click(object sender, EventArgs e)
+        private void btOutpatRegForm_ex_Click(object sender, EventArgs e)
         {
-            // This sample supplies the three parts uiButton7_Click reads; its insutype 310 has to
+            // This sample supplies the three parts btnOutpatRegFormShow_Click reads; its insutype 310 has to
             // match a Code in the combo table to be preselected.
             rtbFormInparam.Text = "{\"mdtrtinfo\":{\"psn_no\":\"51000051040000001000569473\",\"coner_name\":\"\",\"tel\":\"\",\"begntime\":\"2022-03-25 12:07:43\",\"ipt_no\":\"20000005\",\"medrcdno\":\"20000005\",\"doc_cred_type\":\"居民身份证\",\"doc_cred_no\":\"110101198001010022\",\"atddr_no\":\"D510106041082\",\"chfpdr_name\":\"王五\",\"adm_diag_dscr\":\"白内障\",\"adm_dept_codg\":\"zhybyk\",\"adm_dept_name\":\"综合眼病一科\",\"adm_bed\":\"410\",\"dscg_maindiag_code\":\"H26.900\",\"dscg_maindiag_name\":\"白内障\",\"main_cond_dscr\":\"\",\"operationInfo\":[],\"fpsc_no\":\"\",\"matn_type\":\"\",\"birctrl_type\":\"\",\"latechb_flag\":\"\",\"geso_val\":\"\",\"fetts\":\"\",\"fetus_cnt\":\"\",\"pret_flag\":\"\",\"birctrl_matn_date\":\"\",\"expContent\":\"\"},\"diseinfo\":[{\"psn_no\":\"51000051040000001000569473\",\"diag_type\":\"2\",\"maindiag_flag\":1,\"diag_srt_no\":1,\"diag_code\":\"H26.900\",\"diag_name\":\"白内障\",\"adm_cond\":\"无\",\"diag_dept\":\"zhybyk\",\"dise_dor_no\":\"D510106041082\",\"dise_dor_name\":\"王五\",\"diag_time\":\"2022-04-25 15:54:33\"}],\"selectedInsuInfo\":{\"insuplc_admdvs\":\"510106\",\"psn_insu_date\":\"2012-11-01\",\"cvlserv_flag\":\"0\",\"balc\":\"200.75\",\"emp_name\":\"测试医疗有限公司\",\"psn_type\":\"11\",\"psn_insu_stas\":\"1\",\"insutype\":\"310\",\"paus_insu_date\":\"\"}}";
             JObject jo = JObject.Parse(rtbFormInparam.Text);

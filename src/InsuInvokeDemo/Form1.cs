@@ -36,29 +36,29 @@ namespace InsuInvokeDemo
         private Sunny.UI.UIPanel uiPanel1;
         private Sunny.UI.UIButton btReadCard_Business;
         private Sunny.UI.UIButton btReadCardExample_Business;
-        private Sunny.UI.UIButton uiButton3;
+        private Sunny.UI.UIButton btCancelRegisterExample_Business;
         private Sunny.UI.UIButton uiButton2;
         private Sunny.UI.UIButton uiButton1;
-        private Sunny.UI.UIButton uiButton4;
+        private Sunny.UI.UIButton btRegister_Business;
         private System.Windows.Forms.TabPage tabPage3;
         private Sunny.UI.UIButton btInit_shell;
         private Sunny.UI.UIButton btInit_example;
-        private Sunny.UI.UIButton uiButton5;
-        private Sunny.UI.UIButton uiButton6;
+        private Sunny.UI.UIButton btnRegister_shell;
+        private Sunny.UI.UIButton btnRegister_shell_ex;
         private Sunny.UI.UIButton btnUpload_shell;
         private Sunny.UI.UIButton btnUpload_shell_ex;
-        private Sunny.UI.UIButton btnPreSettelment_shell;
-        private Sunny.UI.UIButton btnPreSettelment_shell_ex;
-        private Sunny.UI.UIButton btnCancleDischargeRegister_she;
-        private Sunny.UI.UIButton btnCancleDischargeRegister_shell_ex;
+        private Sunny.UI.UIButton btnPreSettlement_shell;
+        private Sunny.UI.UIButton btnPreSettlement_shell_ex;
+        private Sunny.UI.UIButton btnCancelDischargeRegister_shell;
+        private Sunny.UI.UIButton btnCancelDischargeRegister_shell_ex;
         private Sunny.UI.UIButton btnDischargeRegister_shell;
         private Sunny.UI.UIButton btnDischargeRegister_shell_ex;
-        private Sunny.UI.UIButton btnCancleSettelment;
-        private Sunny.UI.UIButton btnCanelSettelment_shell_ex;
-        private Sunny.UI.UIButton btnSettelment_shell;
-        private Sunny.UI.UIButton btnSettelment_shell_ex;
-        private Sunny.UI.UIButton btnCancleUploadFee_shell;
-        private Sunny.UI.UIButton btnCancleUploadFee_shell_ex;
+        private Sunny.UI.UIButton btnCancelSettlement_shell;
+        private Sunny.UI.UIButton btnCancelSettlement_shell_ex;
+        private Sunny.UI.UIButton btnSettlement_shell;
+        private Sunny.UI.UIButton btnSettlement_shell_ex;
+        private Sunny.UI.UIButton btnCancelUploadFee_shell;
+        private Sunny.UI.UIButton btnCancelUploadFee_shell_ex;
         private System.Windows.Forms.TabPage tabPage4;
         private Sunny.UI.UIPanel uiPanel4;
         private Sunny.UI.UISplitContainer uiSplitContainer3;
@@ -67,8 +67,8 @@ namespace InsuInvokeDemo
         private Sunny.UI.UIGroupBox uiGroupBox4;
         private Sunny.UI.UIRichTextBox rtbFormOutparam;
         private Sunny.UI.UIPanel uiPanel3;
-        private Sunny.UI.UIButton uiButton7;
-        private Sunny.UI.UIButton uiButton8;
+        private Sunny.UI.UIButton btnOutpatRegFormShow;
+        private Sunny.UI.UIButton btOutpatRegForm_ex;
         private Sunny.UI.UIButton btnSetlFormShow;
         private Sunny.UI.UIButton btSetlForm_ex;
         private Sunny.UI.UIButton btnPatInfoShow;
@@ -87,40 +87,40 @@ namespace InsuInvokeDemo
         private Sunny.UI.UIButton uiButton12;
         private Sunny.UI.UIButton uiButton13;
         private Sunny.UI.UIButton uiButton14;
-        private Sunny.UI.UIButton uiButton15;
-        private Sunny.UI.UIButton uiButton16;
+        private Sunny.UI.UIButton btnCancelSettlement_shell_outpat;
+        private Sunny.UI.UIButton btnCancelSettlement_shell_outpat_ex;
         private Sunny.UI.UIButton uiButton17;
         private Sunny.UI.UIButton uiButton18;
-        private Sunny.UI.UIButton uiButton19;
-        private Sunny.UI.UIButton uiButton20;
+        private Sunny.UI.UIButton btnCancelUploadFee_shell_outpat;
+        private Sunny.UI.UIButton btnCancelUploadFee_shell_outpat_ex;
         private Sunny.UI.UIButton uiButton21;
         private Sunny.UI.UIButton uiButton22;
-        private Sunny.UI.UIButton uiButton23;
-        private Sunny.UI.UIButton uiButton24;
-        private Sunny.UI.UIButton uiButton27;
-        private Sunny.UI.UIButton uiButton28;
-        private Sunny.UI.UIButton uiButton25;
-        private Sunny.UI.UIButton uiButton26;
-        private Sunny.UI.UIButton uiButton31;
+        private Sunny.UI.UIButton btnRegister_shell_outpat;
+        private Sunny.UI.UIButton btnRegister_shell_outpat_ex;
+        private Sunny.UI.UIButton btnReadCard_shell_outpat;
+        private Sunny.UI.UIButton btnReadCard_shell_outpat_ex;
+        private Sunny.UI.UIButton btnCancelRegister_shell_outpat;
+        private Sunny.UI.UIButton btnCancelRegister_shell_outpat_ex;
+        private Sunny.UI.UIButton btnClearingShow;
         private Sunny.UI.UIButton uiButton32;
-        private Sunny.UI.UIButton uiButton30;
+        private Sunny.UI.UIButton btnHandleExceptionShow;
         private Sunny.UI.UIButton uiButton29;
-        private Sunny.UI.UIButton uiButton33;
-        private Sunny.UI.UIButton uiButton34;
-        private Sunny.UI.UIButton uiButton35;
-        private Sunny.UI.UIButton uiButton36;
-        private Sunny.UI.UIButton uiButton37;
-        private Sunny.UI.UIButton uiButton38;
-        private Sunny.UI.UIButton uiButton39;
-        private Sunny.UI.UIButton uiButton40;
-        private Sunny.UI.UIButton uiButton41;
+        private Sunny.UI.UIButton btTradeLogExample_Business;
+        private Sunny.UI.UIButton btTradeLog_Business;
+        private Sunny.UI.UIButton btnRegInfoShow;
+        private Sunny.UI.UIButton btRegInfo_ex;
+        private Sunny.UI.UIButton btnSetlChecklistShow;
+        private Sunny.UI.UIButton btSetlChecklist_ex;
+        private Sunny.UI.UIButton btnUnzip;
+        private Sunny.UI.UIButton btDirectConnectExample_Business;
+        private Sunny.UI.UIButton btDirectConnect_Business;
         private System.ComponentModel.IContainer components = null;
         public Form1()
         {
             InitializeComponent();
             // Set after InitializeComponent, which would otherwise overwrite it with the designer
             // caption. The \r\n splits the caption over two lines.
-            uiButton3.Text = "取消入院登记\r\n入参示例"; 
+            btCancelRegisterExample_Business.Text = "取消入院登记\r\n入参示例"; 
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace InsuInvokeDemo
         /// </summary>
         public JObject getInterfaceInfo(string inParam)
         {
-            // JObject.Parse throws on malformed text. Neither this method nor uiButton4_Click
+            // JObject.Parse throws on malformed text. Neither this method nor btRegister_Business_Click
             // catches the exception.
             JObject jsonInObj = JObject.Parse(inParam);
             // Both interfaceDr and hospID are read from the top level of the input, not from
@@ -177,10 +177,10 @@ namespace InsuInvokeDemo
             + "\"admissionType\":\"001\",\"inHosId\":\"\",\"treatCode\":\"\",\"icdAllNo\":\"\",\"icdAllDesc\":\"\",\"medicalType\":\"\"}],\"interfaceCode\":\"AHJXB\","
             + "\"businessType\":\"Z1\"}";
         }
-        private void uiButton3_Click(object sender, EventArgs e)
+        private void btCancelRegisterExample_Business_Click(object sender, EventArgs e)
         {
             // Carries top-level hospID and interfaceDr, which getInterfaceInfo reads when this
-            // text is sent with uiButton4.
+            // text is sent with btRegister_Business.
             rtbInparam_Business.Text = "{\"params\":[{\"admID\":\"172211\",\"userID\":\"555\",\"locID\":\"292\",\"hospID\":\"63\",\"groupID\":\"315\",\"ip\":\"192.168.0.131\","
                + "\"insuplc_admdvs\":\"510106\","
                + "\"psn_no\":\"51000000000000000000000000\",\"mdtrt_id\":\"510100CD000096568181\"}],\"businessType\":\"Z2C\","
@@ -194,7 +194,7 @@ namespace InsuInvokeDemo
         /// Sends the text in rtbInparam_Business to the business library's Register entry, with the
         /// current interface info attached under interfaceinfo.
         /// </summary>
-        private void uiButton4_Click(object sender, EventArgs e)
+        private void btRegister_Business_Click(object sender, EventArgs e)
         {
             // Only an exactly empty box is stopped here. Whitespace or malformed text goes on to
             // JObject.Parse and throws.
@@ -266,7 +266,7 @@ namespace InsuInvokeDemo
             InvokeHelper invokeHelper = new InvokeHelper();
             // The shell receives the text exactly as typed, without parsing here. The entry is
             // chosen by the first argument.
-            JObject retObj = invokeHelper.inovkeShellDLL("GetPatientInfo", rtbInparam_shell.Text);
+            JObject retObj = invokeHelper.invokeShellDLL("GetPatientInfo", rtbInparam_shell.Text);
             rtbOutparam_shell.Text = retObj.ToString();
         }
 
@@ -291,10 +291,10 @@ namespace InsuInvokeDemo
             }
 
             InvokeHelper invokeHelper = new InvokeHelper();
-            JObject retObj = invokeHelper.inovkeShellDLL("Init", rtbInparam_shell.Text);
+            JObject retObj = invokeHelper.invokeShellDLL("Init", rtbInparam_shell.Text);
             rtbOutparam_shell.Text = retObj.ToString();
         }
-        private void uiButton6_Click(object sender, EventArgs e)
+        private void btnRegister_shell_ex_Click(object sender, EventArgs e)
         {
             // The register, upload, cancel-upload, pre-settlement and discharge samples share this
             // mdtrt_id. They differ in businessType: Z2, Z3, Z3C, Z4 and Z6.
@@ -309,7 +309,7 @@ namespace InsuInvokeDemo
 
             rtbInparam_shell.Text = paramObj.ToString();
         }
-        private void uiButton5_Click(object sender, EventArgs e)
+        private void btnRegister_shell_Click(object sender, EventArgs e)
         {
             if (rtbInparam_shell.Text == "")
             {
@@ -319,7 +319,7 @@ namespace InsuInvokeDemo
 
             InvokeHelper invokeHelper = new InvokeHelper();
 
-            JObject retObj = invokeHelper.inovkeShellDLL("Register", rtbInparam_shell.Text);
+            JObject retObj = invokeHelper.invokeShellDLL("Register", rtbInparam_shell.Text);
 
             rtbOutparam_shell.Text = retObj.ToString();
         }
@@ -349,14 +349,14 @@ namespace InsuInvokeDemo
 
             InvokeHelper invokeHelper = new InvokeHelper();
 
-            JObject retObj = invokeHelper.inovkeShellDLL("FeeUpload", rtbInparam_shell.Text);
+            JObject retObj = invokeHelper.invokeShellDLL("FeeUpload", rtbInparam_shell.Text);
 
             rtbOutparam_shell.Text = retObj.ToString();
         }
         #endregion
 
         #region 费用及结算
-        private void btnCancleUploadFee_shell_Click(object sender, EventArgs e)
+        private void btnCancelUploadFee_shell_Click(object sender, EventArgs e)
         {
             if (rtbInparam_shell.Text == "")
             {
@@ -368,12 +368,12 @@ namespace InsuInvokeDemo
 
             // This is the same shell entry as btnUpload_shell_Click. Its Z3C sample differs from
             // the upload sample only in businessType.
-            JObject retObj = invokeHelper.inovkeShellDLL("FeeUpload", rtbInparam_shell.Text);
+            JObject retObj = invokeHelper.invokeShellDLL("FeeUpload", rtbInparam_shell.Text);
 
             rtbOutparam_shell.Text = retObj.ToString();
         }
 
-        private void btnCancleUploadFee_shell_ex_Click(object sender, EventArgs e)
+        private void btnCancelUploadFee_shell_ex_Click(object sender, EventArgs e)
         {
             rtbInparam_shell.Text = "{\"params\":[{\"admID\":\"172211\",\"userID\":\"555\",\"locID\":\"292\",\"hospID\":\"63\",\"groupID\":\"315\",\"ip\":\"192.168.0.131\","
                + "\"insuplc_admdvs\":\"510106\",\"psn_no\":\"51000000000000000000000000\",\"mdtrt_id\":\"510100CD000097862938\"}],\"businessType\":\"Z3C\","
@@ -387,7 +387,7 @@ namespace InsuInvokeDemo
             rtbInparam_shell.Text = paramObj.ToString();
         }
 
-        private void btnPreSettelment_shell_ex_Click(object sender, EventArgs e)
+        private void btnPreSettlement_shell_ex_Click(object sender, EventArgs e)
         {
 
             rtbInparam_shell.Text = "{\"params\":[{\"admID\":\"172211\",\"userID\":\"555\",\"locID\":\"292\",\"hospID\":\"63\",\"groupID\":\"315\",\"ip\":\"192.168.0.131\","
@@ -401,7 +401,7 @@ namespace InsuInvokeDemo
 
             rtbInparam_shell.Text = paramObj.ToString();
         }
-        private void btnPreSettelment_shell_Click(object sender, EventArgs e)
+        private void btnPreSettlement_shell_Click(object sender, EventArgs e)
         {
 
             if (rtbInparam_shell.Text == "")
@@ -415,12 +415,12 @@ namespace InsuInvokeDemo
             // Pre-settlement and settlement both call the Settlement entry. Their samples differ
             // in businessType, Z4 here and Z5 for settlement, and the settlement sample also adds
             // billID and patID.
-            JObject retObj = invokeHelper.inovkeShellDLL("Settlement", rtbInparam_shell.Text);
+            JObject retObj = invokeHelper.invokeShellDLL("Settlement", rtbInparam_shell.Text);
 
             rtbOutparam_shell.Text = retObj.ToString();
         }
 
-        private void btnSettelment_shell_ex_Click(object sender, EventArgs e)
+        private void btnSettlement_shell_ex_Click(object sender, EventArgs e)
         {
 
             // interfaceDr is the string "7" here but a number in the other samples. This sample
@@ -433,7 +433,7 @@ namespace InsuInvokeDemo
 
             rtbInparam_shell.Text = paramObj.ToString();
         }
-        private void btnSettelment_shell_Click(object sender, EventArgs e)
+        private void btnSettlement_shell_Click(object sender, EventArgs e)
         {
 
             if (rtbInparam_shell.Text == "")
@@ -444,7 +444,7 @@ namespace InsuInvokeDemo
 
             InvokeHelper invokeHelper = new InvokeHelper();
 
-            JObject retObj = invokeHelper.inovkeShellDLL("Settlement", rtbInparam_shell.Text);
+            JObject retObj = invokeHelper.invokeShellDLL("Settlement", rtbInparam_shell.Text);
 
             rtbOutparam_shell.Text = retObj.ToString();
         }
@@ -472,11 +472,11 @@ namespace InsuInvokeDemo
                 return;
             }
 
-            // Uses the same Register entry as uiButton5_Click. The discharge sample is told apart
+            // Uses the same Register entry as btnRegister_shell_Click. The discharge sample is told apart
             // by businessType Z6 instead of Z2.
             InvokeHelper invokeHelper = new InvokeHelper();
             //调用壳的登记业务
-            JObject retObj = invokeHelper.inovkeShellDLL("Register", rtbInparam_shell.Text);
+            JObject retObj = invokeHelper.invokeShellDLL("Register", rtbInparam_shell.Text);
 
             rtbOutparam_shell.Text = retObj.ToString();
         }

@@ -175,7 +175,7 @@ namespace MedicalInsurance.Tests
                 Assert.Equal(new[] { "T2403001", "T2403002" }, his.Rows.Cast<DataRow>().Select(r => r["SettlementID"].ToString()).OrderBy(s => s));
                 UIDataGridView grid = Get<UIDataGridView>(c, "dgvHisSettlRec");
                 grid.CurrentCell = grid.Rows[his.Rows.IndexOf(his.Select("SettlementID='T2403002'")[0])].Cells[0];
-                Assert.Equal(new[] { "10.5" }, Ui.Click(c, "toolStripMenuItem1"));
+                Assert.Equal(new[] { "10.5" }, Ui.Click(c, "tsmAccountPay"));
             }
         }
 
@@ -250,7 +250,7 @@ namespace MedicalInsurance.Tests
                 File.WriteAllLines(file, new[] { "PT2403001\tMT2403001\tT2403001\tm1\t0\t0\t\t100\t60\t20", "PX\tMX\tX2403009\tm1\t1\t0\t\t5\t5\t0" });
                 Get<TextBox>(c, "tbTmp").Text = file;
                 Ui.Click(c, "tsmImport");
-                Ui.Click(c, "tsmAICheck");
+                Ui.Click(c, "tsmCompareDetail");
                 string log = Get<UIRichTextBox>(c, "rtbCheckDetailLog").Text;
                 Assert.Contains("HIS结算ID:T2403002在中心明细中未找到数据！", log);
                 Assert.Contains("中心结算ID:X2403009在HIS明细中未找到数据！", log);
@@ -306,9 +306,9 @@ namespace MedicalInsurance.Tests
                 DataTable sum = Table(c, "dgvClearingSum");
                 Assert.Equal(200.0, Convert.ToDouble(sum.Rows[0]["medfee_sumamt"]));
                 Choose(c, "dgvClearingSum", "clr_type='21'");
-                Assert.Equal(new[] { "清算成功" }, Ui.Click(c, "tmsClearing_2"));
+                Assert.Equal(new[] { "清算成功" }, Ui.Click(c, "tsmClearing_2"));
                 // The centre refuses a second application for the same month and clearing type.
-                Assert.StartsWith("清算失败：", Ui.Click(c, "tmsClearing_2").Single());
+                Assert.StartsWith("清算失败：", Ui.Click(c, "tsmClearing_2").Single());
             }
             using (Clearing c = OpenClearingRecords(5, 1))
             {
@@ -316,8 +316,8 @@ namespace MedicalInsurance.Tests
                 Assert.Equal("1", records.Rows[0]["ValidFlag"].ToString());
                 string applyId = records.Rows[0]["ApplyID"].ToString();
                 Get<UIDataGridView>(c, "dgvClearingData").CurrentCell = Get<UIDataGridView>(c, "dgvClearingData").Rows[0].Cells[0];
-                Assert.Equal(new[] { "撤销清算成功" }, Ui.Click(c, "btnCancleClearing"));
-                Assert.StartsWith("撤销清算失败：", Ui.Click(c, "btnCancleClearing").Single());
+                Assert.Equal(new[] { "撤销清算成功" }, Ui.Click(c, "btnCancelClearing"));
+                Assert.StartsWith("撤销清算失败：", Ui.Click(c, "btnCancelClearing").Single());
                 // By occurrence time, cancelled only.
                 Get<UIRadioButtonGroup>(c, "rbgTimeWay").SelectedIndex = 0;
                 Get<UIComboBox>(c, "cbValid_3").SelectedIndex = 2;
@@ -336,7 +336,7 @@ namespace MedicalInsurance.Tests
             using (Clearing c = OpenClearingRecords(7, 0))
             {
                 Get<UIDataGridView>(c, "dgvClearingData").CurrentCell = Get<UIDataGridView>(c, "dgvClearingData").Rows[0].Cells[0];
-                Assert.StartsWith("撤销清算失败：", Ui.Click(c, "btnCancleClearing").Single());
+                Assert.StartsWith("撤销清算失败：", Ui.Click(c, "btnCancelClearing").Single());
                 Assert.Equal("1", server.Sql("SELECT ValidFlag FROM MedInsu_Tables.ClearingRecord WHERE ApplyID='990001'")[0]["ValidFlag"].ToString());
             }
         }
@@ -355,10 +355,10 @@ namespace MedicalInsurance.Tests
                 Assert.Equal(2, Table(c, "dgvClearingSum").Rows.Count);
                 Sort(c, "dgvClearingSum", "medfee_sumamt", ListSortDirection.Ascending);
                 Choose(c, "dgvClearingSum", "clr_type='11'");
-                Assert.Equal(new[] { "清算成功" }, Ui.Click(c, "tmsClearing_2"));
+                Assert.Equal(new[] { "清算成功" }, Ui.Click(c, "tsmClearing_2"));
                 Assert.Equal("11", server.Sql("SELECT ClrType FROM MedInsu_Tables.ClearingRecord WHERE ClearYearMonth='202406'")[0]["ClrType"].ToString());
                 // The batch applies for the other row; the centre refuses the one already applied for.
-                Assert.StartsWith("批量清算完成，共2行，失败1行", Ui.Click(c, "btnPatchClr").Single());
+                Assert.StartsWith("批量清算完成，共2行，失败1行", Ui.Click(c, "btnBatchClr").Single());
                 Assert.Equal("2", server.Sql("SELECT count(*) AS n FROM MedInsu_Tables.ClearingRecord WHERE ClearYearMonth='202406' AND ValidFlag=1")[0]["n"].ToString());
             }
         }
@@ -375,13 +375,13 @@ namespace MedicalInsurance.Tests
                 Range(c, "dpST_2", "dpED_2", new DateTime(2024, 8, 1), new DateTime(2024, 8, 31, 23, 59, 0));
                 Ui.Click(c, "btnQueryClrSum");
                 Choose(c, "dgvClearingSum", "clr_type='99927'");
-                Assert.Equal(new[] { "异地清算成功" }, Ui.Click(c, "tmsClearing_2"));
+                Assert.Equal(new[] { "异地清算成功" }, Ui.Click(c, "tsmClearing_2"));
                 Assert.Equal("1", server.Sql("SELECT count(*) AS n FROM CenterClearing WHERE kind='S3203' AND setlym='202408' AND valid=1")[0]["n"].ToString());
             }
             using (Clearing c = OpenClearingRecords(8, 0))
             {
                 Get<UIDataGridView>(c, "dgvClearingData").CurrentCell = Get<UIDataGridView>(c, "dgvClearingData").Rows[0].Cells[0];
-                Assert.Equal(new[] { "撤销清算成功" }, Ui.Click(c, "btnCancleClearing"));
+                Assert.Equal(new[] { "撤销清算成功" }, Ui.Click(c, "btnCancelClearing"));
                 Assert.Equal("0", server.Sql("SELECT count(*) AS n FROM CenterClearing WHERE kind='S3203' AND setlym='202408' AND valid=1")[0]["n"].ToString());
             }
         }
@@ -399,12 +399,12 @@ namespace MedicalInsurance.Tests
             using (Clearing c = Open())
             {
                 Range(c, "dpST_O", "dpED_O", new DateTime(2024, 9, 1), new DateTime(2024, 10, 1));
-                Ui.Click(c, "uiButton3");
+                Ui.Click(c, "btnQuerySettl_O");
                 Assert.Equal(2, Table(c, "dgvOthCheck").Rows.Count);
                 Sort(c, "dgvOthCheck", "Sumamt", ListSortDirection.Descending);
                 Choose(c, "dgvOthCheck", "SettlementID='T2409001'");
                 Assert.Equal(new[] { "对账成功" }, Ui.Click(c, "tsmOthPlcCheck"));
-                Ui.Click(c, "uiButton2");
+                Ui.Click(c, "btnBatchCheck_O");
                 UIRichTextBox log = Get<UIRichTextBox>(c, "rtbOthCheckResultRecord");
                 Assert.Contains("结算编号：T2409002", log.Text);
                 Assert.DoesNotContain("T2409001", log.Text);
@@ -421,7 +421,7 @@ namespace MedicalInsurance.Tests
                 Range(c, "dpST", "dpED", new DateTime(2024, 3, 10), new DateTime(2024, 3, 11));
                 Ui.Click(c, "btnAddOneDay");
                 Assert.Equal("2024-03-11 00:00:00", Get<UIDatetimePicker>(c, "dpST").Text);
-                Ui.Click(c, "btnReduceOndDay");
+                Ui.Click(c, "btnReduceOneDay");
                 Assert.Equal("2024-03-11 00:00:00", Get<UIDatetimePicker>(c, "dpED").Text);
                 Range(c, "dpST_2", "dpED_2", new DateTime(2024, 1, 1), new DateTime(2024, 1, 31));
                 Ui.Click(c, "btnAddMonth");
@@ -429,9 +429,9 @@ namespace MedicalInsurance.Tests
                 Ui.Click(c, "btnReduceMonth");
                 Assert.Equal("2024-01-31 23:59:00", Get<UIDatetimePicker>(c, "dpED_2").Text);
                 Range(c, "dpST_O", "dpED_O", new DateTime(2024, 9, 1), new DateTime(2024, 9, 2));
-                Ui.Click(c, "uiSymbolButton2");
+                Ui.Click(c, "btnAddOneDay_O");
                 Assert.Equal("2024-09-02 00:00:00", Get<UIDatetimePicker>(c, "dpST_O").Text);
-                Ui.Click(c, "uiSymbolButton1");
+                Ui.Click(c, "btnReduceOneDay_O");
                 Assert.Equal("2024-09-02 00:00:00", Get<UIDatetimePicker>(c, "dpED_O").Text);
             }
         }

@@ -37,8 +37,8 @@ namespace MedicalInsurance.Tests
         {
             using (Form1 form = Start())
             {
-                Ui.Click(form, "uiButton3");
-                Ui.Click(form, "uiButton4");
+                Ui.Click(form, "btCancelRegisterExample_Business");
+                Ui.Click(form, "btRegister_Business");
                 JObject reply = JObject.Parse(Text(form, "rtbOutparam_Business"));
                 Assert.Equal(0, (int)reply["errorCode"]);
                 Assert.Equal("Register", (string)reply["result"]["method"]);
@@ -53,7 +53,7 @@ namespace MedicalInsurance.Tests
         {
             using (Form1 form = Start())
             {
-                Assert.Equal(new[] { "请输入入参，如不了解入参格式可点击取消登记入参示例按钮！" }, Ui.Click(form, "uiButton4"));
+                Assert.Equal(new[] { "请输入入参，如不了解入参格式可点击取消登记入参示例按钮！" }, Ui.Click(form, "btRegister_Business"));
                 Assert.Equal(new[] { "请输入入参，如不了解入参格式可点击读卡示例按钮！" }, Ui.Click(form, "btReadCard_shell"));
                 Assert.Equal("", Text(form, "rtbOutparam_shell"));
             }
@@ -64,8 +64,8 @@ namespace MedicalInsurance.Tests
         {
             using (Form1 form = Start())
             {
-                Ui.Click(form, "uiButton33");
-                Ui.Click(form, "uiButton34");
+                Ui.Click(form, "btTradeLogExample_Business");
+                Ui.Click(form, "btTradeLog_Business");
                 Assert.Equal(0, (int)JObject.Parse(Text(form, "rtbOutparam_Business"))["errorCode"]);
                 JArray rows = server.Sql("SELECT count(*) AS n FROM MedInsu_Tables.TradeLog WHERE MsgID='H51010604235202205121515426364'");
                 Assert.True((int)rows[0]["n"] >= 1);
@@ -77,8 +77,8 @@ namespace MedicalInsurance.Tests
         {
             using (Form1 form = Start())
             {
-                Ui.Click(form, "uiButton40");
-                Ui.Click(form, "uiButton41");
+                Ui.Click(form, "btDirectConnectExample_Business");
+                Ui.Click(form, "btDirectConnect_Business");
                 JObject reply = JObject.Parse(Text(form, "rtbOutparam_Business"));
                 Assert.Equal("PlatformDirectConnect", (string)reply["result"]["method"]);
                 Assert.Equal("P1", (string)reply["result"]["businessType"]);
@@ -87,8 +87,8 @@ namespace MedicalInsurance.Tests
 
         [Theory]
         [InlineData("btReadCardExample_Shell", "btReadCard_shell", "rtbOutparam_shell", "GetPatientInfo", "Z1")]
-        [InlineData("uiButton28", "uiButton27", "rtbOutparam_shell_outpat", "GetPatientInfo", "M1")]
-        [InlineData("uiButton24", "uiButton23", "rtbOutparam_shell_outpat", "Register", "Z2")]
+        [InlineData("btnReadCard_shell_outpat_ex", "btnReadCard_shell_outpat", "rtbOutparam_shell_outpat", "GetPatientInfo", "M1")]
+        [InlineData("btnRegister_shell_outpat_ex", "btnRegister_shell_outpat", "rtbOutparam_shell_outpat", "Register", "Z2")]
         public void ShellCallsAnswerForTheirEntryAndBusinessType(string sample, string send, string outBox, string entry, string businessType)
         {
             using (Form1 form = Start())
@@ -144,8 +144,8 @@ namespace MedicalInsurance.Tests
             {
                 string insuType = null;
                 int diagnoses = 0;
-                Ui.Click(form, "uiButton8");
-                var shown = Ui.Click(form, "uiButton7", d =>
+                Ui.Click(form, "btOutpatRegForm_ex");
+                var shown = Ui.Click(form, "btnOutpatRegFormShow", d =>
                 {
                     OutpatientRegistration reg = (OutpatientRegistration)d;
                     insuType = reg.dblkcbxInsuranceType.Text;
@@ -155,7 +155,7 @@ namespace MedicalInsurance.Tests
                 Assert.Equal("职工基本医疗保险", insuType);
                 Assert.Equal(1, diagnoses);
                 Assert.Equal(new[] { "310" }, shown);
-                Assert.Equal(new[] { "390" }, Ui.Click(form, "uiButton7", ChooseInsuranceType390));
+                Assert.Equal(new[] { "390" }, Ui.Click(form, "btnOutpatRegFormShow", ChooseInsuranceType390));
             }
         }
 
@@ -166,8 +166,8 @@ namespace MedicalInsurance.Tests
             {
                 string insuType = null, medType = null;
                 bool medTypeEnabled = true;
-                Ui.Click(form, "uiButton36");
-                var shown = Ui.Click(form, "uiButton35", d =>
+                Ui.Click(form, "btRegInfo_ex");
+                var shown = Ui.Click(form, "btnRegInfoShow", d =>
                 {
                     OutpatientRegistration reg = (OutpatientRegistration)d;
                     insuType = reg.dblkcbxInsuranceType.Text;
@@ -180,7 +180,7 @@ namespace MedicalInsurance.Tests
                 Assert.Equal("普通住院", medType);
                 Assert.False(medTypeEnabled);
                 Assert.Equal(new[] { "310" }, shown);
-                Assert.Equal(new[] { "390" }, Ui.Click(form, "uiButton35", ChooseInsuranceType390));
+                Assert.Equal(new[] { "390" }, Ui.Click(form, "btnRegInfoShow", ChooseInsuranceType390));
             }
         }
 
@@ -198,8 +198,8 @@ namespace MedicalInsurance.Tests
             using (Form1 form = Start())
             {
                 string admission = null;
-                Ui.Click(form, "uiButton38");
-                Ui.Click(form, "uiButton37", d => admission = ((SettlementChecklist)d).tbInsuAdm.Text);
+                Ui.Click(form, "btSetlChecklist_ex");
+                Ui.Click(form, "btnSetlChecklistShow", d => admission = ((SettlementChecklist)d).tbInsuAdm.Text);
                 Assert.Contains("510100CD000116432312", admission);
             }
         }
@@ -211,9 +211,9 @@ namespace MedicalInsurance.Tests
             {
                 Form opened = null;
                 int tabs = 0, interfaces = 0;
-                Ui.Click(form, "uiButton30", d => opened = d);
+                Ui.Click(form, "btnHandleExceptionShow", d => opened = d);
                 Assert.IsType<HandleException>(opened);
-                Ui.Click(form, "uiButton31", d =>
+                Ui.Click(form, "btnClearingShow", d =>
                 {
                     tabs = Ui.Get<UITabControl>(d, "uiTabControl1").TabCount;
                     interfaces = Ui.Get<UIComboBox>(d, "cbxInterface").Items.Count;
@@ -237,8 +237,8 @@ namespace MedicalInsurance.Tests
             using (Form1 form = Start())
             {
                 Ui.Get<UIRichTextBox>(form, "rtbFormInparam").Text = zip;
-                Ui.Click(form, "uiButton39");
-                Ui.Click(form, "uiButton39");
+                Ui.Click(form, "btnUnzip");
+                Ui.Click(form, "btnUnzip");
             }
             Assert.Equal("1\t2", File.ReadAllText(Path.Combine(target, "FSI0001.txt")));
         }

@@ -11,7 +11,7 @@ namespace MedicalInsurance.Business
     /// </summary>
     class CenterBusiness
     {
-        public JObject DownDirecotry(string funNO, string ver)
+        public JObject DownDirectory(string funNO, string ver)
         {
             try
             {
@@ -44,7 +44,7 @@ namespace MedicalInsurance.Business
                 }
                 catch (Exception ex)
                 {
-                return JsonHelper.getIrisExceptionJson(-1, "DownDirecotry:", ex.Message);
+                return JsonHelper.getIrisExceptionJson(-1, "DownDirectory:", ex.Message);
                 }
         }
 
@@ -58,9 +58,9 @@ namespace MedicalInsurance.Business
 
                 output_b = new JObject();
                 output_b.opter_no = GlobalVariables.operatorNO;
-                Common.Common oleHelper = new Common.Common();
-                output_b.mac = oleHelper.GetMAC();
-                output_b.ip = oleHelper.GetIP();
+                Common.Common common = new Common.Common();
+                output_b.mac = common.GetMAC();
+                output_b.ip = common.GetIP();
 
                 data = new JObject();
                 data.signin = output_b;

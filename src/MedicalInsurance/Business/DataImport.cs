@@ -11,7 +11,7 @@ namespace MedicalInsurance.Business
     /// <summary>
     /// 数据导入
     /// </summary>
-    partial class DataImoport
+    partial class DataImport
     {
         /// <summary>
         /// 读取制表符分隔的目录文件，每次 batchSize 行导入 Iris 服务，并推进进度条

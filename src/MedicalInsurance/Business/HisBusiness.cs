@@ -55,14 +55,14 @@ namespace MedicalInsurance.Business
             {
                 
                 CenterBusiness center = new CenterBusiness();
-                JObject downObj = center.DownDirecotry(businessType, ver);
+                JObject downObj = center.DownDirectory(businessType, ver);
                 // On a failed download result, resultCode stays -1 and errorMessage holds the text
                 // parsed from the centre's reply.
                 if (JsonHelper.parseBusinessJson(downObj, out errorMessage) == 0)
                 {
                     filePath = downObj["filePath"].ToString();
                     
-                    DataImoport import = new DataImoport();
+                    DataImport import = new DataImport();
                     // The import numbers catalogue types from 1, so directoryType 0 (1301) becomes
                     // 1 and 7 (1311) becomes 8.
                     JObject importObj = import.importDataToIrisByTxt(filePath, 50, directoryType+1, uiProcessBar);

@@ -77,7 +77,7 @@ namespace MedicalInsurance.Common
         /// <summary>
         /// 对方系统编号            本系统获取
         /// </summary>
-        public static string recivedSystemCode = "";
+        public static string receivedSystemCode = "";
         /// <summary>
         /// CA签名认证      CA系统获取
         /// </summary>
@@ -155,7 +155,7 @@ namespace MedicalInsurance.Common
         /// <summary>
         /// 操作员类型  3 HIS 5 插卡
         /// </summary>
-        public static string operatoType = "";
+        public static string operatorType = "";
         /// <summary>
         /// 操作员编码 HIS系统获取 HIS操作员编码
         /// </summary>
@@ -210,7 +210,7 @@ namespace MedicalInsurance.Common
         /// <summary>
         /// 打印环境变量。
         /// </summary>
-		public static void printGlobalVariablesVlaue()
+		public static void printGlobalVariablesValue()
         {
             List<string> iArgs = new List<string>();
             string outputStr = "";
@@ -226,7 +226,7 @@ namespace MedicalInsurance.Common
             iArgs.Add("hospitalNO =" + hospitalNO);//医院代码（即定点医药机构代码或统一社会信用码
             iArgs.Add("hospitalAreaCode =" + hospitalAreaCode);//就医交易地医保区划
             iArgs.Add("patientAreaCode =" + patientAreaCode);//患者险种所属统筹区编码
-            iArgs.Add("recivedSystemCode =" + recivedSystemCode);//对方系统编号
+            iArgs.Add("receivedSystemCode =" + receivedSystemCode);//对方系统编号
             iArgs.Add("certificationAuthorityInfo =" + certificationAuthorityInfo);//CA签名认证
             iArgs.Add("signatureType =" + signatureType);//签名类型
             iArgs.Add("interfaceVersion =" + interfaceVersion);//接口版本
@@ -237,14 +237,14 @@ namespace MedicalInsurance.Common
             iArgs.Add("irisServiceURL =" + irisServiceURL);
             // The authorization value is masked here for the same reason as in Init.
             iArgs.Add("irisServiceAuthorization =" + (string.IsNullOrEmpty(irisServiceAuthorization) ? "" : "******"));
-            iArgs.Add("operatoType =" + operatoType);//操作员类型
+            iArgs.Add("operatorType =" + operatorType);//操作员类型
             iArgs.Add("operatorNO =" + operatorNO);//操作员编码
             iArgs.Add("operatorName =" + operatorName);//操作员姓名
 
             for (int i = 0; i < iArgs.Count; i++)
                 outputStr = outputStr + iArgs[i] + "\r\n";
 
-			writeLog("printGlobalVariablesVlaue", "", outputStr);
+			writeLog("printGlobalVariablesValue", "", outputStr);
 		}
 
 		/// <summary>
@@ -300,8 +300,8 @@ namespace MedicalInsurance.Common
                 iArgs.Add("InterfaceID =" + InterfaceID);
                 interfaceDr = (int)joInParam["InterfaceDr"];
                 // Operator type is always forced to "3" (HIS) here, regardless of the input.
-                operatoType = "3";
-                iArgs.Add("operatoType =" + operatoType);
+                operatorType = "3";
+                iArgs.Add("operatorType =" + operatorType);
                 centerURL = (string)joInParam["centerURL"];
                 iArgs.Add("centerURL =" + centerURL);
                 hospitalAreaCode = (string)joInParam["areaCode"];//his配置
@@ -316,8 +316,8 @@ namespace MedicalInsurance.Common
                 iArgs.Add("interfaceVersion =" + interfaceVersion);
                 signatureType = "sm3";//默认值
                 iArgs.Add("signatureType =" + signatureType);
-                recivedSystemCode = "YBXT";//默认值
-                iArgs.Add("recivedSystemCode =" + recivedSystemCode);
+                receivedSystemCode = "YBXT";//默认值
+                iArgs.Add("receivedSystemCode =" + receivedSystemCode);
 
                 // Success is only marked after every field has been read. Any exception leaves the
                 // result at -1, and the finally block then logs the error text.
@@ -370,8 +370,8 @@ namespace MedicalInsurance.Common
             iArgs.Add("InterfaceID =" + InterfaceID);
             interfaceDr = (int)joInterface["InterfaceDr"];
             iArgs.Add("interfaceDr =" + interfaceDr);
-            operatoType = "3";
-            iArgs.Add("operatoType =" + operatoType);
+            operatorType = "3";
+            iArgs.Add("operatorType =" + operatorType);
             centerURL = (string)joInterface["centerURL"];
             iArgs.Add("centerURL =" + centerURL);
             hospitalAreaCode = (string)joInterface["areaCode"];//his配置
@@ -384,8 +384,8 @@ namespace MedicalInsurance.Common
             iArgs.Add("interfaceVersion =" + interfaceVersion);
             signatureType = "sm3";//默认值
             iArgs.Add("signatureType =" + signatureType);
-            recivedSystemCode = "YBXT";//默认值
-            iArgs.Add("recivedSystemCode =" + recivedSystemCode);
+            receivedSystemCode = "YBXT";//默认值
+            iArgs.Add("receivedSystemCode =" + receivedSystemCode);
             string outputStr = "";
 
 
@@ -402,14 +402,14 @@ namespace MedicalInsurance.Common
             hospitalName = (string)joInterface["HospitalName"];//配置医院名称后初始化
             InterfaceID = (string)joInterface["InterfaceID"];
             interfaceDr = (int)joInterface["ID"];
-            operatoType = "3";
+            operatorType = "3";
             centerURL = (string)joInterface["CenterURL"];
             hospitalAreaCode = (string)joInterface["AreaCode"];//his配置
             businessDllName = (string)joInterface["DLLName"];//his配置
             hospitalNO = (string)joInterface["HospitalNO"];//his配置
             interfaceVersion = "v1.0";//默认值
             signatureType = "sm3";//默认值
-            recivedSystemCode = "YBXT";//默认值
+            receivedSystemCode = "YBXT";//默认值
             string outputStr = "";
         }
 
@@ -437,15 +437,15 @@ namespace MedicalInsurance.Common
             businessDllName = (string)joInterface["DLLName"];//his配置
             iArgs.Add("businessDllName =" + businessDllName);
 
-            operatoType = "3";
-            iArgs.Add("operatoType =" + operatoType);
+            operatorType = "3";
+            iArgs.Add("operatorType =" + operatorType);
             interfaceVersion = "v1.0";//默认值
             iArgs.Add("interfaceVersion =" + interfaceVersion);
 
             signatureType = "sm3";//默认值
             iArgs.Add("signatureType =" + signatureType);
-            recivedSystemCode = "YBXT";//默认值
-            iArgs.Add("recivedSystemCode =" + recivedSystemCode);
+            receivedSystemCode = "YBXT";//默认值
+            iArgs.Add("receivedSystemCode =" + receivedSystemCode);
 
             string outputStr = "";
             for (int i = 0; i < iArgs.Count; i++)
@@ -600,7 +600,7 @@ namespace MedicalInsurance.Common
 			jo.msgid = msgid;
 			jo.mdtrtarea_admvs = hospitalAreaCode;//就医地行政区划代码
 			jo.insuplc_admdvs = patientAreaCode;//参保地统筹区
-			jo.recer_sys_code = recivedSystemCode;//对方系统编号
+			jo.recer_sys_code = receivedSystemCode;//对方系统编号
             Common common = new Common();
 			// The device number is taken from the MAC address of the local machine on every call.
 			jo.dev_no = common.GetMAC();//设备MAC地址
@@ -608,7 +608,7 @@ namespace MedicalInsurance.Common
 			// The envelope always declares SM3withSM2, whatever signatureType holds.
 			jo.signtype = "SM3withSM2";//签名类型
 			jo.infver = interfaceVersion;//版本
-			jo.opter_type = operatoType;//操作员类型
+			jo.opter_type = operatorType;//操作员类型
 			jo.opter = operatorNO;
 			jo.opter_name = operatorName;
 			// inftime is also kept in the shared field so that the signed string and the envelope
@@ -625,8 +625,8 @@ namespace MedicalInsurance.Common
 			// Only transaction numbers in this list get a signature and an encrypted input; every
 			// other number sends the input as a plain JSON object with an empty cainfo. Matching
 			// is exact and case-sensitive, so "2207A" and "2207" are separate entries.
-			List<string> isNeedInput = new List<string>() { "1101", "2102", "2102", "2201", "2207", "2207A", "2401", "2601", "3201", "3202", "3203","S2101","2304","S3501","S3203","9102"};
-			if (!isNeedInput.Contains(infno))
+			List<string> cryptList = new List<string>() { "1101", "2102", "2102", "2201", "2207", "2207A", "2401", "2601", "3201", "3202", "3203","S2101","2304","S3501","S3203","9102"};
+			if (!cryptList.Contains(infno))
             {
                 jo.cainfo = "";
                 // The parsed object is added under "input" as nested JSON.
@@ -634,18 +634,18 @@ namespace MedicalInsurance.Common
             }
             else
             {
-                WelriRenEncrypt yhenc = new WelriRenEncrypt();
+                WelriRenEncrypt welriRenEncrypt = new WelriRenEncrypt();
                
                 // The signed string has to be built from the same raw input that is encrypted
                 // below. Changing either value without the other makes the signature describe
                 // different data.
                 string cs = JointCaInfo(infno, input);
                 //CA随机值
-                certificationAuthorityInfo = hospitalNO + "|104|" + yhenc.Signature(cs);
+                certificationAuthorityInfo = hospitalNO + "|104|" + welriRenEncrypt.Signature(cs);
                 jo.cainfo = certificationAuthorityInfo;
                 // For signed transactions the input goes out as the encrypted string and not as a
                 // JSON object, so the receiver has to decrypt it before parsing.
-                jo.input = yhenc.Encrypt(input);
+                jo.input = welriRenEncrypt.Encrypt(input);
             }
             string str = jo.ToString();
             return str;
@@ -663,7 +663,7 @@ namespace MedicalInsurance.Common
 			jo.msgid = hospitalNO + System.DateTime.Now.ToString("yyyyMMddHHmmssffff");
 			jo.mdtrtarea_admvs = hospitalAreaCode;//就医地行政区划代码
 			jo.insuplc_admdvs = patientAreaCode;//参保地统筹区
-			jo.recer_sys_code = recivedSystemCode;//对方系统编号
+			jo.recer_sys_code = receivedSystemCode;//对方系统编号
 			Common common = new Common();
 			jo.dev_no = common.GetMAC();//设备MAC地址
 			jo.dev_safe_info = deviceSafetyInfo;//设备安全
@@ -672,7 +672,7 @@ namespace MedicalInsurance.Common
             jo.cainfo = certificationAuthorityInfo;//CA签名认证
             jo.signtype = "SM3withSM2";//签名类型
 			jo.infver = interfaceVersion;//版本
-			jo.opter_type = operatoType;//操作员类型
+			jo.opter_type = operatorType;//操作员类型
 			jo.opter = operatorNO;
 			jo.opter_name = operatorName;
 			jo.inf_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");

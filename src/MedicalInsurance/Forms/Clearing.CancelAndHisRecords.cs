@@ -85,7 +85,7 @@ namespace MedicalInsurance.Forms
             return 0;
         }
 
-        private int CancleClearing_Single(out string error)
+        private int CancelClearing_Single(out string error)
         {
             error = "";
             DataTable dt = (DataTable)dgvClearingData.DataSource;
@@ -143,7 +143,7 @@ namespace MedicalInsurance.Forms
             return 0;
         }
 
-        private int CancleOthPlcClearing_Single(out string error)
+        private int CancelOthPlcClearing_Single(out string error)
         {
             error = "";
             DataTable dt = (DataTable)dgvClearingData.DataSource;

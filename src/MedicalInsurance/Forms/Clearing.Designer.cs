@@ -23,9 +23,9 @@ namespace MedicalInsurance.Forms
             this.tsmCheckDetail_Single = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmCheckDetail_Batch = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmHisRecord = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmAICheck = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.导出TXTToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmCompareDetail = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmAccountPay = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmManualSteps = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmExport = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmCompress = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmZIPToSDec = new System.Windows.Forms.ToolStripMenuItem();
@@ -63,7 +63,7 @@ namespace MedicalInsurance.Forms
             this.cbxInsuType = new Sunny.UI.UIComboBox();
             this.uiLabel2 = new Sunny.UI.UILabel();
             this.gbDateTime = new Sunny.UI.UIGroupBox();
-            this.btnReduceOndDay = new Sunny.UI.UISymbolButton();
+            this.btnReduceOneDay = new Sunny.UI.UISymbolButton();
             this.btnAddOneDay = new Sunny.UI.UISymbolButton();
             this.dpED = new Sunny.UI.UIDatetimePicker();
             this.dpST = new Sunny.UI.UIDatetimePicker();
@@ -73,15 +73,15 @@ namespace MedicalInsurance.Forms
             this.tabPage12 = new System.Windows.Forms.TabPage();
             this.dgvClearingSum = new Sunny.UI.UIDataGridView();
             this.cmsClearing = new Sunny.UI.UIContextMenuStrip();
-            this.tmsClearing_2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.tmsHisSettlRecord_2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmClearing_2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmHisSettlRecord_2 = new System.Windows.Forms.ToolStripMenuItem();
             this.uiTabControl4 = new Sunny.UI.UITabControl();
             this.tabPage9 = new System.Windows.Forms.TabPage();
             this.dgvHisSettlRec_2 = new Sunny.UI.UIDataGridView();
             this.uiPanel3 = new Sunny.UI.UIPanel();
             this.uiGroupBox3 = new Sunny.UI.UIGroupBox();
             this.btnClose_2 = new Sunny.UI.UIButton();
-            this.btnPatchClr = new Sunny.UI.UIButton();
+            this.btnBatchClr = new Sunny.UI.UIButton();
             this.btnQueryClrSum = new Sunny.UI.UIButton();
             this.uiGroupBox2 = new Sunny.UI.UIGroupBox();
             this.tbInsuPlc = new Sunny.UI.UITextBox();
@@ -108,7 +108,7 @@ namespace MedicalInsurance.Forms
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.dgvClearingData = new Sunny.UI.UIDataGridView();
             this.uiPanel5 = new Sunny.UI.UIPanel();
-            this.btnCancleClearing = new Sunny.UI.UIButton();
+            this.btnCancelClearing = new Sunny.UI.UIButton();
             this.btnClose_3 = new Sunny.UI.UIButton();
             this.btnQueryClearing = new Sunny.UI.UIButton();
             this.uiGroupBox6 = new Sunny.UI.UIGroupBox();
@@ -125,33 +125,33 @@ namespace MedicalInsurance.Forms
             this.uiTabControl7 = new Sunny.UI.UITabControl();
             this.tabPage15 = new System.Windows.Forms.TabPage();
             this.dgvOthCheck = new Sunny.UI.UIDataGridView();
-            this.cmdOthPlcCheck = new Sunny.UI.UIContextMenuStrip();
+            this.cmsOthPlcCheck = new Sunny.UI.UIContextMenuStrip();
             this.tsmOthPlcCheck = new System.Windows.Forms.ToolStripMenuItem();
             this.uiTabControl6 = new Sunny.UI.UITabControl();
             this.tabPage14 = new System.Windows.Forms.TabPage();
             this.rtbOthCheckResultRecord = new Sunny.UI.UIRichTextBox();
             this.uiPanel6 = new Sunny.UI.UIPanel();
             this.uiGroupBox8 = new Sunny.UI.UIGroupBox();
-            this.uiButton1 = new Sunny.UI.UIButton();
-            this.uiButton2 = new Sunny.UI.UIButton();
-            this.uiButton3 = new Sunny.UI.UIButton();
+            this.btnClose_O = new Sunny.UI.UIButton();
+            this.btnBatchCheck_O = new Sunny.UI.UIButton();
+            this.btnQuerySettl_O = new Sunny.UI.UIButton();
             this.uiGroupBox7 = new Sunny.UI.UIGroupBox();
-            this.uiTextBox1 = new Sunny.UI.UITextBox();
+            this.tbSettlOption_O = new Sunny.UI.UITextBox();
             this.cbxValid_O = new Sunny.UI.UIComboBox();
             this.uiLabel12 = new Sunny.UI.UILabel();
             this.uiLabel14 = new Sunny.UI.UILabel();
             this.cbxClrType_O = new Sunny.UI.UIComboBox();
             this.uiLabel15 = new Sunny.UI.UILabel();
-            this.uiComboBox4 = new Sunny.UI.UIComboBox();
+            this.cbxInsuType_O = new Sunny.UI.UIComboBox();
             this.uiLabel16 = new Sunny.UI.UILabel();
             this.uiGroupBox9 = new Sunny.UI.UIGroupBox();
-            this.uiSymbolButton1 = new Sunny.UI.UISymbolButton();
-            this.uiSymbolButton2 = new Sunny.UI.UISymbolButton();
+            this.btnReduceOneDay_O = new Sunny.UI.UISymbolButton();
+            this.btnAddOneDay_O = new Sunny.UI.UISymbolButton();
             this.dpED_O = new Sunny.UI.UIDatetimePicker();
             this.dpST_O = new Sunny.UI.UIDatetimePicker();
             this.components.Add(this.cmsCheck);
             this.components.Add(this.cmsClearing);
-            this.components.Add(this.cmdOthPlcCheck);
+            this.components.Add(this.cmsOthPlcCheck);
             this.uiTabControl1.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.uiPanel2.SuspendLayout();
@@ -192,7 +192,7 @@ namespace MedicalInsurance.Forms
             this.uiTabControl7.SuspendLayout();
             this.tabPage15.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvOthCheck)).BeginInit();
-            this.cmdOthPlcCheck.SuspendLayout();
+            this.cmsOthPlcCheck.SuspendLayout();
             this.uiTabControl6.SuspendLayout();
             this.tabPage14.SuspendLayout();
             this.uiPanel6.SuspendLayout();
@@ -276,9 +276,9 @@ namespace MedicalInsurance.Forms
             this.tsmCheckDetail_Single,
             this.tsmCheckDetail_Batch,
             this.tsmHisRecord,
-            this.tsmAICheck,
-            this.toolStripMenuItem1,
-            this.导出TXTToolStripMenuItem,
+            this.tsmCompareDetail,
+            this.tsmAccountPay,
+            this.tsmManualSteps,
             this.tsmHandCheck});
             this.cmsCheck.Name = "cmsCheck";
             this.cmsCheck.Size = new System.Drawing.Size(181, 202);
@@ -319,23 +319,23 @@ namespace MedicalInsurance.Forms
             this.tsmHisRecord.Text = "HIS结算记录";
             this.tsmHisRecord.Click += new System.EventHandler(this.tsmHisRecord_Click);
             // 
-            // tsmAICheck
+            // tsmCompareDetail
             // 
-            this.tsmAICheck.Name = "tsmAICheck";
-            this.tsmAICheck.Size = new System.Drawing.Size(180, 22);
-            this.tsmAICheck.Text = "比对明细";
-            this.tsmAICheck.Click += new System.EventHandler(this.tsmAICheck_Click);
+            this.tsmCompareDetail.Name = "tsmCompareDetail";
+            this.tsmCompareDetail.Size = new System.Drawing.Size(180, 22);
+            this.tsmCompareDetail.Text = "比对明细";
+            this.tsmCompareDetail.Click += new System.EventHandler(this.tsmCompareDetail_Click);
             // 
-            // toolStripMenuItem1
+            // tsmAccountPay
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
-            this.toolStripMenuItem1.Text = "查看个人账户支付";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.tsmAccountPay.Name = "tsmAccountPay";
+            this.tsmAccountPay.Size = new System.Drawing.Size(180, 22);
+            this.tsmAccountPay.Text = "查看个人账户支付";
+            this.tsmAccountPay.Click += new System.EventHandler(this.tsmAccountPay_Click);
             // 
-            // 导出TXTToolStripMenuItem
+            // tsmManualSteps
             // 
-            this.导出TXTToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmManualSteps.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmExport,
             this.tsmCompress,
             this.tsmZIPToSDec,
@@ -344,9 +344,9 @@ namespace MedicalInsurance.Forms
             this.tsmDownload,
             this.tsmUnCompress,
             this.tsmImport});
-            this.导出TXTToolStripMenuItem.Name = "导出TXTToolStripMenuItem";
-            this.导出TXTToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.导出TXTToolStripMenuItem.Text = "手工对账步骤";
+            this.tsmManualSteps.Name = "tsmManualSteps";
+            this.tsmManualSteps.Size = new System.Drawing.Size(180, 22);
+            this.tsmManualSteps.Text = "手工对账步骤";
             // 
             // tsmExport
             // 
@@ -557,7 +557,7 @@ namespace MedicalInsurance.Forms
             this.btnQuerySettlSummary.Size = new System.Drawing.Size(120, 35);
             this.btnQuerySettlSummary.TabIndex = 0;
             this.btnQuerySettlSummary.Text = "查询汇总";
-            this.btnQuerySettlSummary.Click += new System.EventHandler(this.uiButton1_Click);
+            this.btnQuerySettlSummary.Click += new System.EventHandler(this.btnQuerySettlSummary_Click);
             // 
             // gbConditionSet
             // 
@@ -673,7 +673,7 @@ namespace MedicalInsurance.Forms
             // 
             // gbDateTime
             // 
-            this.gbDateTime.Controls.Add(this.btnReduceOndDay);
+            this.gbDateTime.Controls.Add(this.btnReduceOneDay);
             this.gbDateTime.Controls.Add(this.btnAddOneDay);
             this.gbDateTime.Controls.Add(this.dpED);
             this.gbDateTime.Controls.Add(this.dpST);
@@ -684,14 +684,14 @@ namespace MedicalInsurance.Forms
             this.gbDateTime.TabStop = false;
             this.gbDateTime.Text = "对账时间";
             // 
-            // btnReduceOndDay
+            // btnReduceOneDay
             // 
-            this.btnReduceOndDay.Location = new System.Drawing.Point(15, 105);
-            this.btnReduceOndDay.Name = "btnReduceOndDay";
-            this.btnReduceOndDay.Size = new System.Drawing.Size(120, 32);
-            this.btnReduceOndDay.TabIndex = 2;
-            this.btnReduceOndDay.Text = "前一天";
-            this.btnReduceOndDay.Click += new System.EventHandler(this.btnReduceOndDay_Click);
+            this.btnReduceOneDay.Location = new System.Drawing.Point(15, 105);
+            this.btnReduceOneDay.Name = "btnReduceOneDay";
+            this.btnReduceOneDay.Size = new System.Drawing.Size(120, 32);
+            this.btnReduceOneDay.TabIndex = 2;
+            this.btnReduceOneDay.Text = "前一天";
+            this.btnReduceOneDay.Click += new System.EventHandler(this.btnReduceOneDay_Click);
             // 
             // btnAddOneDay
             // 
@@ -771,24 +771,24 @@ namespace MedicalInsurance.Forms
             // cmsClearing
             // 
             this.cmsClearing.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tmsClearing_2,
-            this.tmsHisSettlRecord_2});
+            this.tsmClearing_2,
+            this.tsmHisSettlRecord_2});
             this.cmsClearing.Name = "cmsClearing";
             this.cmsClearing.Size = new System.Drawing.Size(161, 48);
             this.cmsClearing.Opening += new System.ComponentModel.CancelEventHandler(this.cmsClearing_Opening);
             // 
-            // tmsClearing_2
+            // tsmClearing_2
             // 
-            this.tmsClearing_2.Name = "tmsClearing_2";
-            this.tmsClearing_2.Size = new System.Drawing.Size(160, 22);
-            this.tmsClearing_2.Text = "清算";
-            this.tmsClearing_2.Click += new System.EventHandler(this.tmsClearing_2_Click);
+            this.tsmClearing_2.Name = "tsmClearing_2";
+            this.tsmClearing_2.Size = new System.Drawing.Size(160, 22);
+            this.tsmClearing_2.Text = "清算";
+            this.tsmClearing_2.Click += new System.EventHandler(this.tsmClearing_2_Click);
             // 
-            // tmsHisSettlRecord_2
+            // tsmHisSettlRecord_2
             // 
-            this.tmsHisSettlRecord_2.Name = "tmsHisSettlRecord_2";
-            this.tmsHisSettlRecord_2.Size = new System.Drawing.Size(160, 22);
-            this.tmsHisSettlRecord_2.Text = "HIS结算记录";
+            this.tsmHisSettlRecord_2.Name = "tsmHisSettlRecord_2";
+            this.tsmHisSettlRecord_2.Size = new System.Drawing.Size(160, 22);
+            this.tsmHisSettlRecord_2.Text = "HIS结算记录";
             // 
             // uiTabControl4
             // 
@@ -835,7 +835,7 @@ namespace MedicalInsurance.Forms
             // uiGroupBox3
             // 
             this.uiGroupBox3.Controls.Add(this.btnClose_2);
-            this.uiGroupBox3.Controls.Add(this.btnPatchClr);
+            this.uiGroupBox3.Controls.Add(this.btnBatchClr);
             this.uiGroupBox3.Controls.Add(this.btnQueryClrSum);
             this.uiGroupBox3.Location = new System.Drawing.Point(955, 5);
             this.uiGroupBox3.Name = "uiGroupBox3";
@@ -853,14 +853,14 @@ namespace MedicalInsurance.Forms
             this.btnClose_2.Text = "关闭";
             this.btnClose_2.Click += new System.EventHandler(this.btnClose_3_Click);
             // 
-            // btnPatchClr
+            // btnBatchClr
             // 
-            this.btnPatchClr.Location = new System.Drawing.Point(155, 28);
-            this.btnPatchClr.Name = "btnPatchClr";
-            this.btnPatchClr.Size = new System.Drawing.Size(130, 35);
-            this.btnPatchClr.TabIndex = 1;
-            this.btnPatchClr.Text = "批量清算";
-            this.btnPatchClr.Click += new System.EventHandler(this.btnPatchClr_Click);
+            this.btnBatchClr.Location = new System.Drawing.Point(155, 28);
+            this.btnBatchClr.Name = "btnBatchClr";
+            this.btnBatchClr.Size = new System.Drawing.Size(130, 35);
+            this.btnBatchClr.TabIndex = 1;
+            this.btnBatchClr.Text = "批量清算";
+            this.btnBatchClr.Click += new System.EventHandler(this.btnBatchClr_Click);
             // 
             // btnQueryClrSum
             // 
@@ -1093,7 +1093,7 @@ namespace MedicalInsurance.Forms
             // 
             // uiPanel5
             // 
-            this.uiPanel5.Controls.Add(this.btnCancleClearing);
+            this.uiPanel5.Controls.Add(this.btnCancelClearing);
             this.uiPanel5.Controls.Add(this.btnClose_3);
             this.uiPanel5.Controls.Add(this.btnQueryClearing);
             this.uiPanel5.Controls.Add(this.uiGroupBox6);
@@ -1104,14 +1104,14 @@ namespace MedicalInsurance.Forms
             this.uiPanel5.Size = new System.Drawing.Size(1272, 160);
             this.uiPanel5.TabIndex = 0;
             // 
-            // btnCancleClearing
+            // btnCancelClearing
             // 
-            this.btnCancleClearing.Location = new System.Drawing.Point(780, 65);
-            this.btnCancleClearing.Name = "btnCancleClearing";
-            this.btnCancleClearing.Size = new System.Drawing.Size(130, 35);
-            this.btnCancleClearing.TabIndex = 3;
-            this.btnCancleClearing.Text = "撤销清算";
-            this.btnCancleClearing.Click += new System.EventHandler(this.btnCancleClearing_Click);
+            this.btnCancelClearing.Location = new System.Drawing.Point(780, 65);
+            this.btnCancelClearing.Name = "btnCancelClearing";
+            this.btnCancelClearing.Size = new System.Drawing.Size(130, 35);
+            this.btnCancelClearing.TabIndex = 3;
+            this.btnCancelClearing.Text = "撤销清算";
+            this.btnCancelClearing.Click += new System.EventHandler(this.btnCancelClearing_Click);
             // 
             // btnClose_3
             // 
@@ -1258,7 +1258,7 @@ namespace MedicalInsurance.Forms
             // dgvOthCheck
             // 
             this.dgvOthCheck.AllowUserToAddRows = false;
-            this.dgvOthCheck.ContextMenuStrip = this.cmdOthPlcCheck;
+            this.dgvOthCheck.ContextMenuStrip = this.cmsOthPlcCheck;
             this.dgvOthCheck.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvOthCheck.Location = new System.Drawing.Point(0, 0);
             this.dgvOthCheck.Name = "dgvOthCheck";
@@ -1268,12 +1268,12 @@ namespace MedicalInsurance.Forms
             this.dgvOthCheck.TabIndex = 0;
             this.dgvOthCheck.RowStateChanged += new System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.dgvRowStateChanged);
             // 
-            // cmdOthPlcCheck
+            // cmsOthPlcCheck
             // 
-            this.cmdOthPlcCheck.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.cmsOthPlcCheck.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmOthPlcCheck});
-            this.cmdOthPlcCheck.Name = "cmdOthPlcCheck";
-            this.cmdOthPlcCheck.Size = new System.Drawing.Size(125, 26);
+            this.cmsOthPlcCheck.Name = "cmsOthPlcCheck";
+            this.cmsOthPlcCheck.Size = new System.Drawing.Size(125, 26);
             // 
             // tsmOthPlcCheck
             // 
@@ -1323,9 +1323,9 @@ namespace MedicalInsurance.Forms
             // 
             // uiGroupBox8
             // 
-            this.uiGroupBox8.Controls.Add(this.uiButton1);
-            this.uiGroupBox8.Controls.Add(this.uiButton2);
-            this.uiGroupBox8.Controls.Add(this.uiButton3);
+            this.uiGroupBox8.Controls.Add(this.btnClose_O);
+            this.uiGroupBox8.Controls.Add(this.btnBatchCheck_O);
+            this.uiGroupBox8.Controls.Add(this.btnQuerySettl_O);
             this.uiGroupBox8.Location = new System.Drawing.Point(815, 5);
             this.uiGroupBox8.Name = "uiGroupBox8";
             this.uiGroupBox8.Size = new System.Drawing.Size(300, 150);
@@ -1333,42 +1333,42 @@ namespace MedicalInsurance.Forms
             this.uiGroupBox8.TabStop = false;
             this.uiGroupBox8.Text = "操作";
             // 
-            // uiButton1
+            // btnClose_O
             // 
-            this.uiButton1.Location = new System.Drawing.Point(15, 72);
-            this.uiButton1.Name = "uiButton1";
-            this.uiButton1.Size = new System.Drawing.Size(120, 35);
-            this.uiButton1.TabIndex = 2;
-            this.uiButton1.Text = "关闭";
-            this.uiButton1.Click += new System.EventHandler(this.btnClose_3_Click);
+            this.btnClose_O.Location = new System.Drawing.Point(15, 72);
+            this.btnClose_O.Name = "btnClose_O";
+            this.btnClose_O.Size = new System.Drawing.Size(120, 35);
+            this.btnClose_O.TabIndex = 2;
+            this.btnClose_O.Text = "关闭";
+            this.btnClose_O.Click += new System.EventHandler(this.btnClose_3_Click);
             // 
-            // uiButton2
+            // btnBatchCheck_O
             // 
-            this.uiButton2.Location = new System.Drawing.Point(150, 28);
-            this.uiButton2.Name = "uiButton2";
-            this.uiButton2.Size = new System.Drawing.Size(120, 35);
-            this.uiButton2.TabIndex = 1;
-            this.uiButton2.Text = "批量对账";
-            this.uiButton2.Click += new System.EventHandler(this.uiButton2_Click);
+            this.btnBatchCheck_O.Location = new System.Drawing.Point(150, 28);
+            this.btnBatchCheck_O.Name = "btnBatchCheck_O";
+            this.btnBatchCheck_O.Size = new System.Drawing.Size(120, 35);
+            this.btnBatchCheck_O.TabIndex = 1;
+            this.btnBatchCheck_O.Text = "批量对账";
+            this.btnBatchCheck_O.Click += new System.EventHandler(this.btnBatchCheck_O_Click);
             // 
-            // uiButton3
+            // btnQuerySettl_O
             // 
-            this.uiButton3.Location = new System.Drawing.Point(15, 28);
-            this.uiButton3.Name = "uiButton3";
-            this.uiButton3.Size = new System.Drawing.Size(120, 35);
-            this.uiButton3.TabIndex = 0;
-            this.uiButton3.Text = "查询结算";
-            this.uiButton3.Click += new System.EventHandler(this.uiButton3_Click);
+            this.btnQuerySettl_O.Location = new System.Drawing.Point(15, 28);
+            this.btnQuerySettl_O.Name = "btnQuerySettl_O";
+            this.btnQuerySettl_O.Size = new System.Drawing.Size(120, 35);
+            this.btnQuerySettl_O.TabIndex = 0;
+            this.btnQuerySettl_O.Text = "查询结算";
+            this.btnQuerySettl_O.Click += new System.EventHandler(this.btnQuerySettl_O_Click);
             // 
             // uiGroupBox7
             // 
-            this.uiGroupBox7.Controls.Add(this.uiTextBox1);
+            this.uiGroupBox7.Controls.Add(this.tbSettlOption_O);
             this.uiGroupBox7.Controls.Add(this.cbxValid_O);
             this.uiGroupBox7.Controls.Add(this.uiLabel12);
             this.uiGroupBox7.Controls.Add(this.uiLabel14);
             this.uiGroupBox7.Controls.Add(this.cbxClrType_O);
             this.uiGroupBox7.Controls.Add(this.uiLabel15);
-            this.uiGroupBox7.Controls.Add(this.uiComboBox4);
+            this.uiGroupBox7.Controls.Add(this.cbxInsuType_O);
             this.uiGroupBox7.Controls.Add(this.uiLabel16);
             this.uiGroupBox7.Location = new System.Drawing.Point(310, 5);
             this.uiGroupBox7.Name = "uiGroupBox7";
@@ -1385,12 +1385,12 @@ namespace MedicalInsurance.Forms
             this.uiLabel16.TabIndex = 0;
             this.uiLabel16.Text = "保险类型";
             // 
-            // uiComboBox4
+            // cbxInsuType_O
             // 
-            this.uiComboBox4.Location = new System.Drawing.Point(90, 33);
-            this.uiComboBox4.Name = "uiComboBox4";
-            this.uiComboBox4.Size = new System.Drawing.Size(150, 25);
-            this.uiComboBox4.TabIndex = 1;
+            this.cbxInsuType_O.Location = new System.Drawing.Point(90, 33);
+            this.cbxInsuType_O.Name = "cbxInsuType_O";
+            this.cbxInsuType_O.Size = new System.Drawing.Size(150, 25);
+            this.cbxInsuType_O.TabIndex = 1;
             // 
             // uiLabel15
             // 
@@ -1415,12 +1415,12 @@ namespace MedicalInsurance.Forms
             this.uiLabel14.TabIndex = 4;
             this.uiLabel14.Text = "经办机构";
             // 
-            // uiTextBox1
+            // tbSettlOption_O
             // 
-            this.uiTextBox1.Location = new System.Drawing.Point(90, 78);
-            this.uiTextBox1.Name = "uiTextBox1";
-            this.uiTextBox1.Size = new System.Drawing.Size(150, 25);
-            this.uiTextBox1.TabIndex = 5;
+            this.tbSettlOption_O.Location = new System.Drawing.Point(90, 78);
+            this.tbSettlOption_O.Name = "tbSettlOption_O";
+            this.tbSettlOption_O.Size = new System.Drawing.Size(150, 25);
+            this.tbSettlOption_O.TabIndex = 5;
             // 
             // uiLabel12
             // 
@@ -1444,8 +1444,8 @@ namespace MedicalInsurance.Forms
             // 
             // uiGroupBox9
             // 
-            this.uiGroupBox9.Controls.Add(this.uiSymbolButton1);
-            this.uiGroupBox9.Controls.Add(this.uiSymbolButton2);
+            this.uiGroupBox9.Controls.Add(this.btnReduceOneDay_O);
+            this.uiGroupBox9.Controls.Add(this.btnAddOneDay_O);
             this.uiGroupBox9.Controls.Add(this.dpED_O);
             this.uiGroupBox9.Controls.Add(this.dpST_O);
             this.uiGroupBox9.Location = new System.Drawing.Point(5, 5);
@@ -1455,23 +1455,23 @@ namespace MedicalInsurance.Forms
             this.uiGroupBox9.TabStop = false;
             this.uiGroupBox9.Text = "对账时间";
             // 
-            // uiSymbolButton1
+            // btnReduceOneDay_O
             // 
-            this.uiSymbolButton1.Location = new System.Drawing.Point(15, 105);
-            this.uiSymbolButton1.Name = "uiSymbolButton1";
-            this.uiSymbolButton1.Size = new System.Drawing.Size(120, 32);
-            this.uiSymbolButton1.TabIndex = 2;
-            this.uiSymbolButton1.Text = "前一天";
-            this.uiSymbolButton1.Click += new System.EventHandler(this.uiSymbolButton1_Click);
+            this.btnReduceOneDay_O.Location = new System.Drawing.Point(15, 105);
+            this.btnReduceOneDay_O.Name = "btnReduceOneDay_O";
+            this.btnReduceOneDay_O.Size = new System.Drawing.Size(120, 32);
+            this.btnReduceOneDay_O.TabIndex = 2;
+            this.btnReduceOneDay_O.Text = "前一天";
+            this.btnReduceOneDay_O.Click += new System.EventHandler(this.btnReduceOneDay_O_Click);
             // 
-            // uiSymbolButton2
+            // btnAddOneDay_O
             // 
-            this.uiSymbolButton2.Location = new System.Drawing.Point(150, 105);
-            this.uiSymbolButton2.Name = "uiSymbolButton2";
-            this.uiSymbolButton2.Size = new System.Drawing.Size(120, 32);
-            this.uiSymbolButton2.TabIndex = 3;
-            this.uiSymbolButton2.Text = "后一天";
-            this.uiSymbolButton2.Click += new System.EventHandler(this.uiSymbolButton2_Click);
+            this.btnAddOneDay_O.Location = new System.Drawing.Point(150, 105);
+            this.btnAddOneDay_O.Name = "btnAddOneDay_O";
+            this.btnAddOneDay_O.Size = new System.Drawing.Size(120, 32);
+            this.btnAddOneDay_O.TabIndex = 3;
+            this.btnAddOneDay_O.Text = "后一天";
+            this.btnAddOneDay_O.Click += new System.EventHandler(this.btnAddOneDay_O_Click);
             // 
             // dpED_O
             // 
@@ -1535,7 +1535,7 @@ namespace MedicalInsurance.Forms
             this.uiTabControl7.ResumeLayout(false);
             this.tabPage15.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvOthCheck)).EndInit();
-            this.cmdOthPlcCheck.ResumeLayout(false);
+            this.cmsOthPlcCheck.ResumeLayout(false);
             this.uiTabControl6.ResumeLayout(false);
             this.tabPage14.ResumeLayout(false);
             this.uiPanel6.ResumeLayout(false);

@@ -344,7 +344,7 @@ namespace MedicalInsurance.Forms
         }
 
         //人工审核
-        private void tsmAICheck_Click(object sender, EventArgs e)
+        private void tsmCompareDetail_Click(object sender, EventArgs e)
         {
             //遍历his明细，在中心明细中寻找相应结算ID
             for (int i = 0; i < dgvHisSettlRec.RowCount; i++)
@@ -403,7 +403,7 @@ namespace MedicalInsurance.Forms
         }
 
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void tsmAccountPay_Click(object sender, EventArgs e)
         {
             int index = currentTableRowIndex(dgvHisSettlRec);
 
@@ -419,7 +419,7 @@ namespace MedicalInsurance.Forms
             dpED.Value = dpED.Value.AddDays(1);
         }
 
-        private void btnReduceOndDay_Click(object sender, EventArgs e)
+        private void btnReduceOneDay_Click(object sender, EventArgs e)
         {
             dpST.Value = dpST.Value.AddDays(-1);
             dpED.Value = dpED.Value.AddDays(-1);
@@ -532,17 +532,17 @@ namespace MedicalInsurance.Forms
 
         }
        
-        private void tmsClearing_2_Click(object sender, EventArgs e)
+        private void tsmClearing_2_Click(object sender, EventArgs e)
         {
            
 
-            string outParma = "";
+            string outParam = "";
             
             if (Common.GlobalVariables.interfaceDr == 1 && cbOtherPlaceFlag.SelectedIndex == 1)
             {
-                 if (OthPlcClearing_Single(out outParma) != 0)
+                 if (OthPlcClearing_Single(out outParam) != 0)
                  {
-                    MessageBox.Show("异地清算失败：" + outParma);
+                    MessageBox.Show("异地清算失败：" + outParam);
                  }
                  else
                  {
@@ -552,9 +552,9 @@ namespace MedicalInsurance.Forms
             else
             {
 
-                if (Clearing_Single(out outParma) != 0)
+                if (Clearing_Single(out outParam) != 0)
                 {
-                    MessageBox.Show("清算失败：" + outParma);
+                    MessageBox.Show("清算失败：" + outParam);
                 }
                 else
                 {
@@ -629,7 +629,7 @@ namespace MedicalInsurance.Forms
 
         //撤销清算
        
-        private void btnCancleClearing_Click(object sender, EventArgs e)
+        private void btnCancelClearing_Click(object sender, EventArgs e)
         {
           
             string outParam = "";
@@ -637,7 +637,7 @@ namespace MedicalInsurance.Forms
             DataTable dt = (DataTable)dgvClearingData.DataSource;
             // 异地清算记录按异地撤销
             bool othPlc = dt.Rows[currentTableRowIndex(dgvClearingData)]["OthPlcFlag"].ToString() == "1";
-            if ((othPlc ? CancleOthPlcClearing_Single(out outParam) : CancleClearing_Single(out outParam)) != 0)
+            if ((othPlc ? CancelOthPlcClearing_Single(out outParam) : CancelClearing_Single(out outParam)) != 0)
             {
                 MessageBox.Show("撤销清算失败：" + outParam);
             }

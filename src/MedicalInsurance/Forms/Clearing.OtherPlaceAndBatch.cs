@@ -42,7 +42,7 @@ namespace MedicalInsurance.Forms
         /// <summary>
         /// 查询结算表
         /// </summary>
-        private void uiButton3_Click(object sender, EventArgs e)
+        private void btnQuerySettl_O_Click(object sender, EventArgs e)
         {
             string sqlStr = "SELECT * ";
             sqlStr += " FROM  MedInsu_Tables.Settlement WHERE Hosp_Dr=55";
@@ -99,7 +99,7 @@ namespace MedicalInsurance.Forms
         /// <summary>
         /// 日期加一
         /// </summary>
-        private void uiSymbolButton2_Click(object sender, EventArgs e)
+        private void btnAddOneDay_O_Click(object sender, EventArgs e)
         {
             dpST_O.Value = dpST_O.Value.AddDays(1);
             dpED_O.Value = dpED_O.Value.AddDays(1);
@@ -110,7 +110,7 @@ namespace MedicalInsurance.Forms
         /// <summary>
         /// 日期减一
         /// </summary>
-        private void uiSymbolButton1_Click(object sender, EventArgs e)
+        private void btnReduceOneDay_O_Click(object sender, EventArgs e)
         {
             dpST_O.Value = dpST_O.Value.AddDays(-1);
             dpED_O.Value = dpED_O.Value.AddDays(-1);
@@ -146,7 +146,7 @@ namespace MedicalInsurance.Forms
         /// <summary>
         /// 批量对账
         /// </summary>
-        private void uiButton2_Click(object sender, EventArgs e)
+        private void btnBatchCheck_O_Click(object sender, EventArgs e)
         {
             DataTable dataTable = (DataTable)dgvOthCheck.DataSource;
             string msg = "";
@@ -235,7 +235,7 @@ namespace MedicalInsurance.Forms
         /// <summary>
         /// 批量清算
         /// </summary>
-        private void btnPatchClr_Click(object sender, EventArgs e)
+        private void btnBatchClr_Click(object sender, EventArgs e)
         {
             DataTable dataTable = (DataTable)dgvClearingSum.DataSource;
             string msg = "", failMsg = "";

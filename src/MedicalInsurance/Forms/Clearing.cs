@@ -59,10 +59,10 @@ public partial class Clearing : Form
         private ToolStripMenuItem tsmCheck_Batch;
         private ToolStripMenuItem tsmCheckDetail_Batch;
         private ToolStripMenuItem tsmHisRecord;
-        private ToolStripMenuItem tsmAICheck;
+        private ToolStripMenuItem tsmCompareDetail;
         private UIComboBox cbxInterface;
-        private ToolStripMenuItem toolStripMenuItem1;
-        private ToolStripMenuItem 导出TXTToolStripMenuItem;
+        private ToolStripMenuItem tsmAccountPay;
+        private ToolStripMenuItem tsmManualSteps;
         private ToolStripMenuItem tsmExport;
         private ToolStripMenuItem tsmCompress;
         private ToolStripMenuItem tsmUploadZIP;
@@ -71,7 +71,7 @@ public partial class Clearing : Form
         private ToolStripMenuItem tsmUnCompress;
         private ToolStripMenuItem tsmImport;
         private ToolStripMenuItem tsmZIPToSDec;
-        private UISymbolButton btnReduceOndDay;
+        private UISymbolButton btnReduceOneDay;
         private UISymbolButton btnAddOneDay;
         private TabPage tabPage2;
         private UIPanel uiPanel4;
@@ -95,7 +95,7 @@ public partial class Clearing : Form
         private UILabel uiLabel10;
         private UIGroupBox uiGroupBox3;
         private UIButton btnClose_2;
-        private UIButton btnPatchClr;
+        private UIButton btnBatchClr;
         private UIButton btnQueryClrSum;
         private UIGroupBox uiGroupBox4;
         private UISymbolButton btnReduceMonth;
@@ -103,8 +103,8 @@ public partial class Clearing : Form
         private UIDatetimePicker dpED_2;
         private UIDatetimePicker dpST_2;
         private UIContextMenuStrip cmsClearing;
-        private ToolStripMenuItem tmsClearing_2;
-        private ToolStripMenuItem tmsHisSettlRecord_2;
+        private ToolStripMenuItem tsmClearing_2;
+        private ToolStripMenuItem tsmHisSettlRecord_2;
         private UIComboBox cbClrWay_2;
         private UILabel uiLabel11;
         private UIDataGridView dgvClearingData;
@@ -120,7 +120,7 @@ public partial class Clearing : Form
         private UIComboBox cbValid_3;
         private UILabel uiLabel13;
         private UILabel uiLabel17;
-        private UIButton btnCancleClearing;
+        private UIButton btnCancelClearing;
         private TextBox tbTmp;
         private TabPage tabPage10;
         private UIPanel uiPanel7;
@@ -132,26 +132,26 @@ public partial class Clearing : Form
         private UIDataGridView dgvOthCheck;
         private UIPanel uiPanel6;
         private UIGroupBox uiGroupBox7;
-        private UITextBox uiTextBox1;
+        private UITextBox tbSettlOption_O;
         private UIComboBox cbxValid_O;
         private UILabel uiLabel12;
         private UILabel uiLabel14;
         private UIComboBox cbxClrType_O;
         private UILabel uiLabel15;
-        private UIComboBox uiComboBox4;
+        private UIComboBox cbxInsuType_O;
         private UILabel uiLabel16;
         private UIGroupBox uiGroupBox8;
-        private UIButton uiButton1;
-        private UIButton uiButton2;
-        private UIButton uiButton3;
+        private UIButton btnClose_O;
+        private UIButton btnBatchCheck_O;
+        private UIButton btnQuerySettl_O;
         private UIGroupBox uiGroupBox9;
-        private UISymbolButton uiSymbolButton1;
-        private UISymbolButton uiSymbolButton2;
+        private UISymbolButton btnReduceOneDay_O;
+        private UISymbolButton btnAddOneDay_O;
         private UIDatetimePicker dpED_O;
         private UIDatetimePicker dpST_O;
         private UIComboBox cbOtherPlaceFlag;
         private UILabel uiLabel19;
-        private UIContextMenuStrip cmdOthPlcCheck;
+        private UIContextMenuStrip cmsOthPlcCheck;
         private ToolStripMenuItem tsmOthPlcCheck;
         private UITextBox tbInsuPlc;
         private UILabel uiLabel18;
@@ -171,7 +171,7 @@ public partial class Clearing : Form
 
         #region 查询汇总结算信息 - 按钮事件
 
-        private void uiButton1_Click(object sender, EventArgs e)
+        private void btnQuerySettlSummary_Click(object sender, EventArgs e)
         {
             DataTable interfaceList = cbxInterface.DataSource as DataTable;
             int curSelectIndex = cbxInterface.SelectedIndex;
@@ -335,10 +335,10 @@ public partial class Clearing : Form
             GlobalVariables.hospitalAreaCode = dt.Rows[index]["AreaCode"].ToString();
             GlobalVariables.operatorName = "0";
             GlobalVariables.operatorNO = "0";
-            GlobalVariables.operatoType = "3";
+            GlobalVariables.operatorType = "3";
             GlobalVariables.interfaceVersion = "v1.0";
 
-            GlobalVariables.recivedSystemCode = "SY";
+            GlobalVariables.receivedSystemCode = "SY";
             GlobalVariables.interfaceDr = int.Parse(dt.Rows[index]["ID"].ToString());
 
 
@@ -368,10 +368,10 @@ public partial class Clearing : Form
             GlobalVariables.hospitalAreaCode = dt.Rows[index]["AreaCode"].ToString();
             GlobalVariables.operatorName = "0";
             GlobalVariables.operatorNO = "0";
-            GlobalVariables.operatoType = "3";
+            GlobalVariables.operatorType = "3";
             GlobalVariables.interfaceVersion = "v1.0";
 
-            GlobalVariables.recivedSystemCode = "SY";
+            GlobalVariables.receivedSystemCode = "SY";
             GlobalVariables.interfaceDr = int.Parse(dt.Rows[index]["ID"].ToString());
 
             ComboxSetter comboxSetter = new ComboxSetter();
@@ -400,10 +400,10 @@ public partial class Clearing : Form
             GlobalVariables.hospitalAreaCode = dt.Rows[index]["AreaCode"].ToString();
             GlobalVariables.operatorName = "0";
             GlobalVariables.operatorNO = "0";
-            GlobalVariables.operatoType = "3";
+            GlobalVariables.operatorType = "3";
             GlobalVariables.interfaceVersion = "v1.0";
 
-            GlobalVariables.recivedSystemCode = "SY";
+            GlobalVariables.receivedSystemCode = "SY";
         }
         #endregion
 

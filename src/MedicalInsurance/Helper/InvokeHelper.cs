@@ -358,7 +358,7 @@ namespace MedicalInsurance.Helper
         {
             string inParam = GlobalVariables.SetJsonParam(funNO, data);
             string outParam = "";
-            List<string> crytList = new List<string>()
+            List<string> cryptList = new List<string>()
             {
                 "1101","2102","2102","2201","2207","2207A","2401","2601","3201","3202","3203","S2101","2304","S3501","S3203"
             };
@@ -366,7 +366,7 @@ namespace MedicalInsurance.Helper
             try
             {
                 outObj = invokeCenterService(inParam);
-                if (!crytList.Contains(funNO))
+                if (!cryptList.Contains(funNO))
                     return outObj;
 
                 YinHaiEncrypt yinHaiEncrypt = new YinHaiEncrypt();
@@ -388,7 +388,7 @@ namespace MedicalInsurance.Helper
 
         }
 
-        public JObject inovkeShellDLL(string methodName, string inParam)
+        public JObject invokeShellDLL(string methodName, string inParam)
         {
             string outParam = string.Empty;
             try
