@@ -51,19 +51,15 @@ namespace InsuInvokeDemo
             DataTable dt = (DataTable)reg.dblkcbxInsuranceType.DataSource;
             // This only preselects the returned type, the last matching row if codes repeat;
             // after OK the type chosen in the dialog is taken.
-            int index=0;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 // The comparison is an exact string match, and the value is read again for every
                 // row.
                 if (dt.Rows[i]["Code"].ToString() == JsonHelper.getJsonValue(outObject, "data.InsuType"))
                 {
-                    index = i;
                     reg.dblkcbxInsuranceType.Text= dt.Rows[i]["Name"].ToString();
                 }
             }
-            // Kept aside because dt is reused for the medical-type table below.
-            DataTable insuTypeTable = dt;
             dt = (DataTable)reg.dblkcbxMedicalType.DataSource;
 
             for (int i = 0; i < dt.Rows.Count; i++)

@@ -271,22 +271,20 @@ namespace InsuInvokeDemo
 
             // The combo box must already be bound to a DataTable with "Code" and "Name" columns
             // when the form is created, because it is read before the dialog is shown.
-            DataTable dt = (DataTable)(fm.dblkcbxInsuranceType.DataSource);
-            // If no code matches, row stays 0 and the combo text is not changed; after OK the
+            DataTable dt = (DataTable)fm.dblkcbxInsuranceType.DataSource;
+            // If no code matches, the combo text is not changed; after OK the
             // dialog's own choice is taken. The loop does not stop at a match, so with duplicate
             // codes the last one is preselected.
-            int row = 0;
             for (int x = 0; x < dt.Rows.Count; x++)
             {
                 if(dt.Rows[x]["Code"].ToString()== JsonHelper.getJsonValue(selectInsu, "insutype"))
                 {
-                    row = x;
                     fm.dblkcbxInsuranceType.Text = dt.Rows[x]["Name"].ToString();
                 }
             }
             // "diseinfo" must be an array of flat objects so it can become a DataTable; each key
             // becomes a column.
-            fm.DtDiagnose = (DataTable)js["diseinfo"].ToObject(typeof(DataTable));
+            fm.DtDiagnose = js["diseinfo"].ToObject<DataTable>();
             if (fm.ShowDialog() == DialogResult.OK)
             {
                 fm.insuType = Convert.ToString(fm.dblkcbxInsuranceType.SelectedValue);

@@ -11,10 +11,6 @@ namespace InsuInvokeDemo
 {
     public partial class Form1 : Form
     {
-        private int hospitalDr;
-        private int interfaceDr;
-        private string hospitalNO;
-        private string interfaceNO;
         private Sunny.UI.UITabControl tbcDemo;
         private System.Windows.Forms.TabPage tabPage1;
         private Sunny.UI.UIPanel plBottom_shell;
@@ -138,7 +134,7 @@ namespace InsuInvokeDemo
             //初始化全局变量,hospital
             GlobalVariables.hospitalDr = 55;
             IrisInterfaceService insuIris = new IrisInterfaceService();
-            JObject dt =insuIris.getCurrentInterface();
+            insuIris.getCurrentInterface();
         }
         /// <summary>
         /// Copies the interface and hospital ids from the request text into GlobalVariables, then
@@ -233,9 +229,7 @@ namespace InsuInvokeDemo
 
             JObject outputObj = invokeHelper.InvokeBusinessDLL("Register", paramObj.ToString());
 
-            String str = outputObj.ToString();
-
-            rtbOutparam_Business.Text = str;
+            rtbOutparam_Business.Text = outputObj.ToString();
         }
         #endregion
 

@@ -29,7 +29,7 @@ namespace MedicalInsurance.Business
                 level1.Add(data);
 
                 rtn.code = "";
-                rtn.Add("params", JArray.FromObject(level1));
+                rtn.Add("params", level1);
                 rtn.hospitalNO = GlobalVariables.hospitalNO;
                 rtn.hospitalName = GlobalVariables.hospitalName;
                 rtn.InterfaceID = GlobalVariables.InterfaceID;
@@ -38,7 +38,6 @@ namespace MedicalInsurance.Business
                 rtn.operatorNO = GlobalVariables.operatorNO;
                 rtn.operatorName = GlobalVariables.operatorName;
 
-                string rtndata = string.Empty, strRtn = string.Empty;
                 InvokeHelper invokeHelper = new InvokeHelper();
                 return invokeHelper.InvokeBusinessDLL("Download", rtn.ToString());
                 }

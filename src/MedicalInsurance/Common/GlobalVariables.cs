@@ -410,7 +410,6 @@ namespace MedicalInsurance.Common
             interfaceVersion = "v1.0";//默认值
             signatureType = "sm3";//默认值
             receivedSystemCode = "YBXT";//默认值
-            string outputStr = "";
         }
 
         /// <summary>
@@ -520,7 +519,7 @@ namespace MedicalInsurance.Common
             string filename = System.DateTime.Now.ToString("yyyy-MM-dd") + "_InvokeDemo.Log";
             if (!Directory.Exists(filepath))
             {
-                DirectoryInfo dirInfo = Directory.CreateDirectory(filepath);
+                Directory.CreateDirectory(filepath);
             }
             if (!File.Exists(filepath + "\\" + filename))
             {
@@ -553,7 +552,7 @@ namespace MedicalInsurance.Common
             string tm = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ffff");
             if (!Directory.Exists(filepath))
             {
-                DirectoryInfo dirInfo = Directory.CreateDirectory(filepath);
+                Directory.CreateDirectory(filepath);
             }
             if (!File.Exists(filepath + "\\" + filename))
             {
@@ -630,7 +629,7 @@ namespace MedicalInsurance.Common
             {
                 jo.cainfo = "";
                 // The parsed object is added under "input" as nested JSON.
-                jo.Add("input", JObject.FromObject(joinput));
+                jo.Add("input", joinput);
             }
             else
             {
@@ -647,8 +646,7 @@ namespace MedicalInsurance.Common
                 // JSON object, so the receiver has to decrypt it before parsing.
                 jo.input = welriRenEncrypt.Encrypt(input);
             }
-            string str = jo.ToString();
-            return str;
+            return jo.ToString();
         }
 
         /// <summary>
@@ -682,8 +680,7 @@ namespace MedicalInsurance.Common
             // Add throws if the key already exists. The key is new here because the envelope is
             // created fresh on each call.
             jo.Add("input", joInput);
-            JObject job = jo;
-            return job;
+            return jo;
         }
     }
 }

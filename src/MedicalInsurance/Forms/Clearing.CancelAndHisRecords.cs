@@ -22,49 +22,48 @@ namespace MedicalInsurance.Forms
             DataTable dt = (DataTable)dgvClearingSum.DataSource;
             int index = currentTableRowIndex(dgvClearingSum);
 
-            dynamic ydString = new JObject();
-            ydString.clr_type = dt.Rows[index]["clr_type"].ToString();
-            ydString.mon_setl_cnt = dt.Rows[index]["psntime"].ToString();
-            ydString.optins_pay_sumamt = Convert.ToDecimal(dt.Rows[index]["fund_appy_sum"].ToString()) + Convert.ToDecimal(dt.Rows[index]["acct_pay"].ToString());
-            ydString.medfee_sumamt = dt.Rows[index]["medfee_sumamt"].ToString();
-            ydString.begndate = dpST_2.Value.ToString("yyyy-MM-dd");
-            ydString.enddate = dpED_2.Value.ToString("yyyy-MM-dd");
-            JObject ds = new JObject();
-            ds.Add("data", ydString);
+            dynamic input = new JObject();
+            input.clr_type = dt.Rows[index]["clr_type"].ToString();
+            input.mon_setl_cnt = dt.Rows[index]["psntime"].ToString();
+            input.optins_pay_sumamt = Convert.ToDecimal(dt.Rows[index]["fund_appy_sum"].ToString()) + Convert.ToDecimal(dt.Rows[index]["acct_pay"].ToString());
+            input.medfee_sumamt = dt.Rows[index]["medfee_sumamt"].ToString();
+            input.begndate = dpST_2.Value.ToString("yyyy-MM-dd");
+            input.enddate = dpED_2.Value.ToString("yyyy-MM-dd");
+            JObject requestJson = new JObject();
+            requestJson.Add("data", input);
 
             CenterBusiness cb = new CenterBusiness();
-            JObject signResult = new JObject();
-            cb.SignIn(out signResult);
+            cb.SignIn(out JObject signResult);
 
             InvokeHelper ih = new InvokeHelper();
-            JObject jydResult_1 = ih.invokeCenterService("S3203", ds.ToString());
+            JObject jsonResult = ih.invokeCenterService("S3203", requestJson.ToString());
 
-            if (JsonHelper.parseCenterReturnJson(jydResult_1, out error) != 0)
+            if (JsonHelper.parseCenterReturnJson(jsonResult, out error) != 0)
             {
                 return -1;
             }
 
-            JObject jydResult_1_r = new JObject();
-            jydResult_1_r.Add("HospitalDr", GlobalVariables.hospitalDr);
-            jydResult_1_r.Add("InterfaceDr", GlobalVariables.interfaceDr);
-            jydResult_1_r.Add("ApplyID", JsonHelper.getJsonValue(jydResult_1, "output.result.mon_setl_eid"));
-            jydResult_1_r.Add("OccurTime", System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            jydResult_1_r.Add("ClrWay", dt.Rows[index]["clr_way"].ToString());
-            jydResult_1_r.Add("ClrType", dt.Rows[index]["clr_type"].ToString());
-            jydResult_1_r.Add("ClearYearMonth", JsonHelper.getJsonValue(jydResult_1, "output.result.data_ym"));
-            jydResult_1_r.Add("PersonTime", dt.Rows[index]["psntime"].ToString());
-            jydResult_1_r.Add("Sumamt", dt.Rows[index]["med_sumfee"].ToString());
-            jydResult_1_r.Add("MedAcceptSumamt", dt.Rows[index]["med_sumfee"].ToString());
-            jydResult_1_r.Add("FundPay", dt.Rows[index]["fund_appy_sum"].ToString());
-            jydResult_1_r.Add("CashPay", dt.Rows[index]["cash_payamt"].ToString());
-            jydResult_1_r.Add("AccountPay", dt.Rows[index]["acct_pay"].ToString());
-            jydResult_1_r.Add("Begndate", dpST_2.Value.ToString("yyyy-MM-dd 00:00:00"));
-            jydResult_1_r.Add("Enddate", dpED_2.Value.ToString("yyyy-MM-dd 23:59:59"));
-            jydResult_1_r.Add("OthPlcFlag", 1);
-            jydResult_1_r.Add("ValidFlag", 1);
-            jydResult_1_r.Add("Operator", "0");
+            JObject requestParamsJson = new JObject();
+            requestParamsJson.Add("HospitalDr", GlobalVariables.hospitalDr);
+            requestParamsJson.Add("InterfaceDr", GlobalVariables.interfaceDr);
+            requestParamsJson.Add("ApplyID", JsonHelper.getJsonValue(jsonResult, "output.result.mon_setl_eid"));
+            requestParamsJson.Add("OccurTime", System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            requestParamsJson.Add("ClrWay", dt.Rows[index]["clr_way"].ToString());
+            requestParamsJson.Add("ClrType", dt.Rows[index]["clr_type"].ToString());
+            requestParamsJson.Add("ClearYearMonth", JsonHelper.getJsonValue(jsonResult, "output.result.data_ym"));
+            requestParamsJson.Add("PersonTime", dt.Rows[index]["psntime"].ToString());
+            requestParamsJson.Add("Sumamt", dt.Rows[index]["med_sumfee"].ToString());
+            requestParamsJson.Add("MedAcceptSumamt", dt.Rows[index]["med_sumfee"].ToString());
+            requestParamsJson.Add("FundPay", dt.Rows[index]["fund_appy_sum"].ToString());
+            requestParamsJson.Add("CashPay", dt.Rows[index]["cash_payamt"].ToString());
+            requestParamsJson.Add("AccountPay", dt.Rows[index]["acct_pay"].ToString());
+            requestParamsJson.Add("Begndate", dpST_2.Value.ToString("yyyy-MM-dd 00:00:00"));
+            requestParamsJson.Add("Enddate", dpED_2.Value.ToString("yyyy-MM-dd 23:59:59"));
+            requestParamsJson.Add("OthPlcFlag", 1);
+            requestParamsJson.Add("ValidFlag", 1);
+            requestParamsJson.Add("Operator", "0");
             JArray js = new JArray();
-            js.Add(jydResult_1_r);
+            js.Add(requestParamsJson);
 
             JObject jo = new JObject();
             jo.Add("params", js);
@@ -73,11 +72,9 @@ namespace MedicalInsurance.Forms
             jo.Add("InterfaceDr", GlobalVariables.interfaceDr);
             jo.Add("code", "09010067");
 
-            ih = new InvokeHelper();
+            JObject recordResult = ih.invokeInsuService(jo.ToString(), "插入清算记录");
 
-            JObject jy_3 = ih.invokeInsuService(jo.ToString(), "插入清算记录");
-
-            if (JsonHelper.parseBusinessJson(jy_3, out error) != 0)
+            if (JsonHelper.parseBusinessJson(recordResult, out error) != 0)
             {
                 return -1;
             }
@@ -91,26 +88,25 @@ namespace MedicalInsurance.Forms
             DataTable dt = (DataTable)dgvClearingData.DataSource;
 
             int index = currentTableRowIndex(dgvClearingData);
-            dynamic ydString = new JObject();
+            dynamic input = new JObject();
 
-            ydString.clr_appy_evt_id = dt.Rows[index]["ApplyID"].ToString();
+            input.clr_appy_evt_id = dt.Rows[index]["ApplyID"].ToString();
 
-            JObject ds = new JObject();
-            ds.Add("data", ydString);
+            JObject requestJson = new JObject();
+            requestJson.Add("data", input);
 
             CenterBusiness cb = new CenterBusiness();
-            JObject signResult = new JObject();
-            cb.SignIn(out signResult);
+            cb.SignIn(out JObject signResult);
 
             InvokeHelper ih = new InvokeHelper();
-            JObject jydResult_1 = ih.invokeCenterService("3204", ds.ToString());
+            JObject jsonResult = ih.invokeCenterService("3204", requestJson.ToString());
 
-            if (JsonHelper.parseCenterReturnJson(jydResult_1, out error) != 0)
+            if (JsonHelper.parseCenterReturnJson(jsonResult, out error) != 0)
             {
                 return -1;
             }
 
-            JObject jydResult_1_r = new JObject
+            JObject requestParamsJson = new JObject
             {
                 { "HospitalDr", GlobalVariables.hospitalDr },
                 { "InterfaceDr", GlobalVariables.interfaceDr },
@@ -120,7 +116,7 @@ namespace MedicalInsurance.Forms
                 { "updateUserID", "0" }
             };
             JArray js = new JArray();
-            js.Add(jydResult_1_r);
+            js.Add(requestParamsJson);
 
             JObject jo = new JObject
             {
@@ -131,11 +127,9 @@ namespace MedicalInsurance.Forms
                 { "code", "09010067" }
             };
 
-            ih = new InvokeHelper();
+            JObject recordResult = ih.invokeInsuService(jo.ToString(), "更新清算记录");
 
-            JObject jy_3 = ih.invokeInsuService(jo.ToString(), "更新清算记录");
-
-            if (JsonHelper.parseBusinessJson(jy_3, out error) != 0)
+            if (JsonHelper.parseBusinessJson(recordResult, out error) != 0)
             {
                 return -1;
             }
@@ -149,27 +143,26 @@ namespace MedicalInsurance.Forms
             DataTable dt = (DataTable)dgvClearingData.DataSource;
 
             int index = currentTableRowIndex(dgvClearingData);
-            dynamic ydString = new JObject();
+            dynamic input = new JObject();
 
-            ydString.clr_appy_evt_id = dt.Rows[index]["ApplyID"].ToString();
-            ydString.data_ym = dt.Rows[index]["ClearYearMonth"].ToString();
+            input.clr_appy_evt_id = dt.Rows[index]["ApplyID"].ToString();
+            input.data_ym = dt.Rows[index]["ClearYearMonth"].ToString();
 
-            JObject ds = new JObject();
-            ds.Add("data", ydString);
+            JObject requestJson = new JObject();
+            requestJson.Add("data", input);
 
             CenterBusiness cb = new CenterBusiness();
-            JObject signResult = new JObject();
-            cb.SignIn(out signResult);
+            cb.SignIn(out JObject signResult);
 
             InvokeHelper ih = new InvokeHelper();
-            JObject jydResult_1 = ih.invokeCenterService("S3204", ds.ToString());
+            JObject jsonResult = ih.invokeCenterService("S3204", requestJson.ToString());
 
-            if (JsonHelper.parseCenterReturnJson(jydResult_1, out error) != 0)
+            if (JsonHelper.parseCenterReturnJson(jsonResult, out error) != 0)
             {
                 return -1;
             }
 
-            JObject jydResult_1_r = new JObject
+            JObject requestParamsJson = new JObject
             {
                 { "HospitalDr", GlobalVariables.hospitalDr },
                 { "InterfaceDr", GlobalVariables.interfaceDr },
@@ -179,7 +172,7 @@ namespace MedicalInsurance.Forms
                 { "updateUserID", "0" }
             };
             JArray js = new JArray();
-            js.Add(jydResult_1_r);
+            js.Add(requestParamsJson);
 
             JObject jo = new JObject
             {
@@ -190,11 +183,9 @@ namespace MedicalInsurance.Forms
                 { "code", "09010067" }
             };
 
-            ih = new InvokeHelper();
+            JObject recordResult = ih.invokeInsuService(jo.ToString(), "更新清算记录");
 
-            JObject jy_3 = ih.invokeInsuService(jo.ToString(), "更新清算记录");
-
-            if (JsonHelper.parseBusinessJson(jy_3, out error) != 0)
+            if (JsonHelper.parseBusinessJson(recordResult, out error) != 0)
             {
                 return -1;
             }
@@ -285,7 +276,7 @@ namespace MedicalInsurance.Forms
                 JObject jyResult = ih.invokeInsuService(jo.ToString(), "查询结算信息");
 
                 JArray dtResultArray = JArray.Parse(JsonHelper.getJsonValue(jyResult, "result.data"));
-                DataTable dtResult = (DataTable)JsonConvert.DeserializeObject(JsonHelper.getJsonValue(jyResult, "result.data"), typeof(DataTable));
+                DataTable dtResult = JsonConvert.DeserializeObject<DataTable>(JsonHelper.getJsonValue(jyResult, "result.data"));
                 dgvHisSettlRec.DataSource = dtResult;
             }
             catch (Exception ee)

@@ -38,9 +38,8 @@ namespace MedicalInsurance.Forms
             op.Add("data", input);
 
             CenterBusiness objCenter = new CenterBusiness();
-            JObject guid = new JObject();
-            // Sign-in runs before every check; the returned guid is not used here.
-            objCenter.SignIn(out guid);
+            // Sign-in runs before every check; its reply is not used here.
+            objCenter.SignIn(out JObject signResult);
 
             InvokeHelper objInvoke = new InvokeHelper();
             JObject output = objInvoke.invokeCenterService("3201", op.ToString());
@@ -89,8 +88,7 @@ namespace MedicalInsurance.Forms
             op.Add("data", jsonData);
 
             CenterBusiness objCenter = new CenterBusiness();
-            JObject guid = new JObject();
-            objCenter.SignIn(out guid);
+            objCenter.SignIn(out JObject signResult);
 
             InvokeHelper objInvoke = new InvokeHelper();
             JObject output = objInvoke.invokeCenterService("S3501", op.ToString());

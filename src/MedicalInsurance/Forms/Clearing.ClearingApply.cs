@@ -92,7 +92,6 @@ namespace MedicalInsurance.Forms
                 requestDataJson.Add("InterfaceDr", GlobalVariables.interfaceDr); //接口调用人
                 requestDataJson.Add("code", "09010067");
 
-                ih = new InvokeHelper();
                 jsonResult = ih.invokeInsuService(requestDataJson.ToString(), "插入清算记录");
 
                 resultCode = JsonHelper.parseBusinessJson(jsonResult, out error);

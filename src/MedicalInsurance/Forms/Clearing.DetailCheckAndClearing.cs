@@ -73,8 +73,6 @@ namespace MedicalInsurance.Forms
 
                 //1下载文件
                 JObject fileInfoObj = new JObject();
-
-                fileInfoObj = new JObject();
                 fileInfoObj.Add("file_qury_no", file_qury_no);
                 fileInfoObj.Add("filename", fileName);
                 fileInfoObj.Add("fixmedins_code", Common.GlobalVariables.hospitalNO);
@@ -525,7 +523,7 @@ namespace MedicalInsurance.Forms
 
             JObject resultJson = invokeHelper.invokeInsuService(invokeJson.ToString(), "查询汇总结算信息(清算)");
 
-            DataTable Temp = (DataTable)resultJson["result"]["data"].ToObject(typeof(DataTable));
+            DataTable Temp = resultJson["result"]["data"].ToObject<DataTable>();
 
 
             dgvClearingSum.DataSource = Temp;
@@ -620,7 +618,7 @@ namespace MedicalInsurance.Forms
 
             JObject resultJson = invokeHelper.invokeInsuService(invokeJson.ToString(), "查询清算信息");
 
-            DataTable Temp = (DataTable)resultJson["result"]["data"].ToObject(typeof(DataTable));
+            DataTable Temp = resultJson["result"]["data"].ToObject<DataTable>();
 
 
             dgvClearingData.DataSource = Temp;

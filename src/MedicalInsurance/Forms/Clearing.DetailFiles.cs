@@ -22,7 +22,7 @@ namespace MedicalInsurance.Forms
             //判断文件夹是否存在，如果不存在此建立  
             if (!Directory.Exists(txtPath))
             {
-                DirectoryInfo directoryInfo = Directory.CreateDirectory(txtPath);
+                Directory.CreateDirectory(txtPath);
             }
             string TxtDir = txtPath + "\\" + fileName + ".txt";
             //判断文件是否存在，不存在则创建
@@ -56,12 +56,6 @@ namespace MedicalInsurance.Forms
                 BuffData = reader.ReadBytes((int)reader.BaseStream.Length);
                 return BuffData;
             }
-            catch
-            {
-                // A missing or unreadable file is passed on to the caller, so nothing is uploaded
-                // in its place.
-                throw;
-            }
             finally
             {
                 //关闭一次文件流.
@@ -83,7 +77,7 @@ namespace MedicalInsurance.Forms
                 sb.Append((sbyte)data[i] + ",");
             }
 
-            return sb.ToString().Trim(); ;
+            return sb.ToString().Trim();
         }
 
         private int HISDetailDataExport(string filePath, string fileName)
@@ -165,17 +159,17 @@ namespace MedicalInsurance.Forms
 
         private void tsmZIPToSDec_Click(object sender, EventArgs e)
         {
-            byte[] sm4BufferData = ReadFileToByte(finalAchPath);
-            string zip2Dec = byteArrayToDecString(sm4BufferData);
+            byte[] zipBytes = ReadFileToByte(finalAchPath);
+            string zip2Dec = byteArrayToDecString(zipBytes);
             GlobalVariables.writeLog(zip2Dec);
         }
 
         private void tsmUploadZIP_Click(object sender, EventArgs e)             //9101上传文件
         {
-            byte[] sm4BufferData = ReadFileToByte(finalAchPath);
+            byte[] zipBytes = ReadFileToByte(finalAchPath);
             // Wrapping the text in brackets turns it into a JSON array for JArray.Parse. The
             // trailing comma left by byteArrayToDecString depends on Json.NET tolerating it.
-            string zip2Dec = "[" + byteArrayToDecString(sm4BufferData) + "]";
+            string zip2Dec = "[" + byteArrayToDecString(zipBytes) + "]";
 
             JObject FsInfo = new JObject();
             FsInfo.Add("in", JArray.Parse(zip2Dec));
@@ -241,12 +235,11 @@ namespace MedicalInsurance.Forms
             // GlobalVariables.currentDirectory. The two can differ if the working directory
             // changes.
             string aimFilePath = Environment.CurrentDirectory + "\\Download";
-            string destinationDirectoryPath = aimFilePath;
             // This only removes a plain file with the folder's name. ExtractToDirectory still
             // throws if an extracted file already exists in Download.
-            if (File.Exists(destinationDirectoryPath))            //如果解压目标路径上存在同名文件，则删除
+            if (File.Exists(aimFilePath))            //如果解压目标路径上存在同名文件，则删除
             {
-                File.Delete(destinationDirectoryPath);
+                File.Delete(aimFilePath);
             }
             ZipFile.ExtractToDirectory(zipFilePath, aimFilePath);
         }
@@ -327,8 +320,8 @@ namespace MedicalInsurance.Forms
             string sErr = "";
             try
             {
-                byte[] sm4BufferData = ReadFileToByte(zipPath);
-                string zip2Dec = "[" + byteArrayToDecString(sm4BufferData) + "]";
+                byte[] zipBytes = ReadFileToByte(zipPath);
+                string zip2Dec = "[" + byteArrayToDecString(zipBytes) + "]";
                 JObject FsInfo = new JObject();
                 FsInfo.Add("in", JArray.Parse(zip2Dec));
                 // The upload filename is the name of the zip that is uploaded.

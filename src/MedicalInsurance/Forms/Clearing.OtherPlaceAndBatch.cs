@@ -75,7 +75,7 @@ namespace MedicalInsurance.Forms
 
             InvokeHelper invokehelper = new InvokeHelper();
             JObject resultjo = invokehelper.invokeInsuService(Reqjson.ToString(), "查询结算信息");
-            DataTable dtSettlement = (DataTable)JsonConvert.DeserializeObject(resultjo["result"]["data"].ToString(), (typeof(DataTable)));
+            DataTable dtSettlement = JsonConvert.DeserializeObject<DataTable>(resultjo["result"]["data"].ToString());
             dgvOthCheck.DataSource = dtSettlement;
         }
         #endregion
@@ -199,7 +199,7 @@ namespace MedicalInsurance.Forms
             JObject jo = JObject.Parse(rtbCheckDetailLog.Text);
 
             InvokeHelper invokehelper = new InvokeHelper();
-            JObject resultjo = invokehelper.invokeCenterService("3201", jo.ToString());
+            invokehelper.invokeCenterService("3201", jo.ToString());
         }
         #endregion
 

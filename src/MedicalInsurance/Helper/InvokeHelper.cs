@@ -33,7 +33,6 @@ namespace MedicalInsurance.Helper
             string outParam = string.Empty;
             try
             {
-                DllInvoke invoke = new DllInvoke();
                 string dllName = GlobalVariables.currentDirectory + "\\" + GlobalVariables.businessDllName;
                 string[] services = { inParam };
                 outParam = DllInvoke.ManagedInvoke(dllName, GlobalVariables.businessDllNameSpace, "InsuBusiness", methodName, services).ToString();
@@ -214,7 +213,7 @@ namespace MedicalInsurance.Helper
 
                 if (!Directory.Exists(Environment.CurrentDirectory + @"\Download"))
                 {
-                    DirectoryInfo dirinfo = Directory.CreateDirectory(Environment.CurrentDirectory + @"\Download");
+                    Directory.CreateDirectory(Environment.CurrentDirectory + @"\Download");
                 }
                 if (File.Exists(dir))
                 {
@@ -225,9 +224,7 @@ namespace MedicalInsurance.Helper
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(GlobalVariables.centerURL);
                 request.Method = "POST";
                 request.ContentType = "application/json";
-                string json = data;
-
-                byte[] postData = Encoding.UTF8.GetBytes(json);
+                byte[] postData = Encoding.UTF8.GetBytes(data);
                 request.ContentLength = postData.Length;
 
                 Stream requestStream = null;
@@ -295,7 +292,7 @@ namespace MedicalInsurance.Helper
 
         private JObject invokeCenterService(string data)
         {
-            string response = ""; ;
+            string response = "";
             JObject resultJson = new JObject();
             try
             {
@@ -304,8 +301,7 @@ namespace MedicalInsurance.Helper
                 request.Method = "POST";
                 request.ContentType = "application/json";
 
-                string json = data;
-                byte[] postData = Encoding.UTF8.GetBytes(json);
+                byte[] postData = Encoding.UTF8.GetBytes(data);
 
                 request.ContentLength = postData.Length;
 
@@ -393,7 +389,6 @@ namespace MedicalInsurance.Helper
             string outParam = string.Empty;
             try
             {
-                DllInvoke invoke = new DllInvoke();
                 string dllName = GlobalVariables.currentDirectory + "\\PTMedInsuInterface.dll";
                 string[] services = { inParam };
                 outParam = DllInvoke.ManagedInvoke(dllName, "PTMedInsuInterface", "InsuBusiness", methodName, services).ToString();
@@ -422,10 +417,8 @@ namespace MedicalInsurance.Helper
             string respStr = "";
             try
             {
-                JObject inParamObj = new JObject(JObject.Parse(inParam));
-                JObject outParamObj = new JObject(JObject.Parse(outParam));
-                insertDB.Add("inParam", JObject.FromObject(inParamObj));
-                insertDB.Add("outParam", JObject.FromObject(outParamObj));
+                insertDB.Add("inParam", JObject.Parse(inParam));
+                insertDB.Add("outParam", JObject.Parse(outParam));
                 insertDB.code = "09010021";
                 insertDB.HospitalID = GlobalVariables.hospitalID;
                 insertDB.InterfaceID = GlobalVariables.InterfaceID;
