@@ -157,7 +157,7 @@ public partial class Clearing : Form
         private UILabel uiLabel18;
         private ToolStripMenuItem tsmHandCheck;
 
-        #region Other Code Part 
+        #region 字段与构造函数
 
         private string txtPath; //*.TXT 所在目录
         private string txtName; // *.TXT 文件名
@@ -407,7 +407,7 @@ public partial class Clearing : Form
         }
         #endregion
 
-        #region 对总账Contextmenustripe
+        #region 对总账ContextMenuStrip
 
         // 对总账单个
         private void tsmCheck_Single_Click(object sender, EventArgs e)
